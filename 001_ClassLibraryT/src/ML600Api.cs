@@ -212,4 +212,16 @@ namespace ClassLibraryT
         #endregion
     }
     #endregion
+    #region interface IML600Events
+
+    /// <summary>
+    /// IML600Events Interface: the COM source interface of CML600Api, which raises no events
+    /// </summary>
+    [ComVisible(true)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [Guid("587904CD-7FB2-4B87-AD93-3C342D453792")]
+    public interface IML600Events
+    {
+    }
+    #endregion
 }

@@ -107,7 +107,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 // mRoot is set only after registration. Connected is checked above, so it is
                 // normally present here.
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.RemoteProcedureFailed), ex);
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkReferToInnerException), ex);
             }
         }
 
@@ -133,7 +133,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception ex)
             {
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.RemoteProcedureFailed), ex);
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkReferToInnerException), ex);
             }
 
             // The list is filled as a side effect of EnumerateObject. It is empty when no CPU
@@ -214,7 +214,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 // The new protocol uses interface 1, Get, method 6 for IsInBoot and method 1 for
                 // the download info. The old protocol uses command ids 10 and 5.
-                SendAndReceiveEx(address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, 6,
+                SendAndReceiveEx(address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6,
                     ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadQuerey);
 
                 // An answer that is not valid ends the query early. The returned info keeps a zero
@@ -231,7 +231,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 else
                     downloadInfo.mCpuVersion = string.Empty;
 
-                SendAndReceiveEx(address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, 1,
+                SendAndReceiveEx(address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1,
                     ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadQuerey);
 
                 if (FirmwareConstants2.CpuInterface.DownloadInfo.IsValidResponse(outParameters) == false)
@@ -289,7 +289,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     object[] outParameters;
                     if (NewProtocols)
                     {
-                        SendAndReceiveEx(address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, 5,
+                        SendAndReceiveEx(address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5,
                             ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadQuerey);
 
                         if (FirmwareConstants2.CpuInterface.Version.IsValidResponse(outParameters))
@@ -361,7 +361,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                 if (NewProtocols)
                 {
-                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Act, 2,
+                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2,
                         ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadInitiateDownloadTimeOut);
                 }
                 else
@@ -385,7 +385,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception ex)
             {
                 mDownloadMembers.mDownloadState = DownloadState.None;
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.RemoteProcedureFailed), ex);
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkReferToInnerException), ex);
             }
 
             // The sending runs on its own thread. InitiateDownload returns once the request is
@@ -605,7 +605,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     inParameters = new object[] { buffer };
                     if (NewProtocols)
                     {
-                        SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Act, 3,
+                        SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3,
                             ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadBuffer);
                     }
                     else
@@ -623,7 +623,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     if (mDownloadMembers.mApplicationErased == false)
                     {
                         args = new ComLinkEventArgs(ComLinkEventType.Download, "Target flash area erased");
-                        args.AppendEventArgument(mDownloadMembers.mDownloadState = DownloadState.Erase);
+                        args.AppendEventArgument(mDownloadMembers.mDownloadState = DownloadState.Started);
                         args.AppendEventArgument(string.Empty);
                         SendEvent(args);
                         mDownloadMembers.mApplicationErased = true;
@@ -674,7 +674,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     // DownloadCompletion value as an int (Abort = 0, Commit = 1), so the enum
                     // order must not change.
                     inParameters = new object[] { downloadCompletion == DownloadCompletion.Commit };
-                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.Act, 4,
+                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4,
                         ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadComplete);
                 }
                 else
@@ -777,7 +777,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 if (mDownloadMembers.mDownloadInfo.mDownloadType == DownloadType.NoReturn)
                 {
                     args = new ComLinkEventArgs(ComLinkEventType.Download, "Firmware download completed");
-                    args.AppendEventArgument(mDownloadMembers.mDownloadState = DownloadState.Complete);
+                    args.AppendEventArgument(mDownloadMembers.mDownloadState = DownloadState.Completed);
                     // A NoReturn target is not queried again, so no version is reported.
                     args.AppendEventArgument("CPU ???");
                     SendEvent(args);
@@ -786,7 +786,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 else
                 {
                     args = new ComLinkEventArgs(ComLinkEventType.Download, "Firmware download completed");
-                    args.AppendEventArgument(mDownloadMembers.mDownloadState = DownloadState.Complete);
+                    args.AppendEventArgument(mDownloadMembers.mDownloadState = DownloadState.Completed);
 
                     try
                     {
@@ -983,7 +983,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         /// <param name="port">Port of the server to connect to.</param>
         public void Connect(string guid, string addr, int port)
         {
-            Connect(guid, addr, port, ConnectionIntent.Both);
+            Connect(guid, addr, port, ConnectionIntent.Service);
         }
 
         /// <summary>
@@ -1030,7 +1030,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception ex)
             {
-                throw new ComLinkException(new HoiResult(HcResult.InvalidMethodArgument), ex);
+                throw new ComLinkException(new HoiResult(HcResult.GenericInvalidParameter), ex);
             }
 
             // A guid string that does not parse is replaced by a random Guid, so each such session
@@ -1109,9 +1109,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 ComLinkLoggerClient.SendLogFileEntry(LogFileEntryType.Error, exceptionMessage, mGuid);
                 ComLinkLoggerClient.KillLogThread(mGuid);
 
-                // Every ConnectionException is reported with the ConnectionAlreadyEstablished
+                // Every ConnectionException is reported with the ComLinkTcpConnectionFailed
                 // result code.
-                throw new ComLinkException(new HoiResult(HcResult.ConnectionAlreadyEstablished), ex);
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkTcpConnectionFailed), ex);
             }
         }
 
@@ -1139,7 +1139,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                 // Throwing from the catch still runs the finally block, so the threads are stopped
                 // and the socket is closed before the exception leaves.
-                throw new ComLinkException(new HoiResult(HcResult.HoiDeregistrationFailed), ex);
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkHarpAddressDeregistrationFailed), ex);
             }
             finally
             {
@@ -1168,7 +1168,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         addr, ex.Message);
                     ComLinkLoggerClient.SendLogFileEntry(LogFileEntryType.Error, exceptionMessage, mGuid);
 
-                    throw new ComLinkException(new HoiResult(HcResult.DisconnectFail), ex);
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkFailedToCloseConnectionProperly), ex);
                 }
                 finally
                 {
@@ -1230,13 +1230,13 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 switch (cmdID & 0xF000)
                 {
                     case 0x0000:
-                        action = HoiPacket2Constants.Hoi2Action.Get;
+                        action = HoiPacket2Constants.Hoi2Action.StatusRequest;
                         break;
                     case 0x1000:
-                        action = HoiPacket2Constants.Hoi2Action.Act;
+                        action = HoiPacket2Constants.Hoi2Action.CommandRequest;
                         break;
                     default:
-                        throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.BadMethodIDSpecified));
+                        throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkProtocolActionConversionFailed));
                 }
 
                 methodID = (ushort)(cmdID & 0x0FFF);
@@ -1270,7 +1270,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception ex)
             {
                 throw new ComLinkException(new HoiResult(mRoot.Address,
-                    HcResult.InvalidMethodArgument), ex);
+                    HcResult.GenericInvalidParameter), ex);
             }
 
             HarpAddress destAddr = new HarpAddress(address.ModuleID, address.NodeID, address.ObjectID);
@@ -1284,7 +1284,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception ex)
             {
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.NetworkSendFailed), ex);
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkUnableToSendOrReceive), ex);
             }
 
             // The HOI layer returns null when no reply comes within the timeout. The timeout in ms
@@ -1292,7 +1292,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             if (request == null)
             {
                 ComLinkLoggerClient.SendLogFileEntry(LogFileEntryType.Error, "Receive operation timed out.", mGuid);
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.HoiReceiveFailed), new TimeoutException(timeout.ToString()));
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkTimeout), new TimeoutException(timeout.ToString()));
             }
 
             if (HoiDecoder.IsException(request))
@@ -1329,16 +1329,16 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             switch (action)
             {
-                case HoiPacket2Constants.Hoi2Action.Get:
+                case HoiPacket2Constants.Hoi2Action.StatusRequest:
                     cmdID = actionID;
                     break;
-                case HoiPacket2Constants.Hoi2Action.Act:
+                case HoiPacket2Constants.Hoi2Action.CommandRequest:
                     // This is the reverse of the split in the old SendAndReceive. Act sets bit
                     // 0x1000, so Act method 6 becomes 4102.
                     cmdID = (ushort)(actionID | 4096);
                     break;
                 default:
-                    throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.BadMethodIDSpecified));
+                    throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkProtocolActionConversionFailed));
             }
 
             // On the old protocol this goes back into the obsolete overload, and NewProtocols is
@@ -1401,7 +1401,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception ex)
             {
                 throw new ComLinkException(new HoiResult(mRoot.Address,
-                    HcResult.InvalidMethodArgument), ex);
+                    HcResult.GenericInvalidParameter), ex);
             }
 
             HarpAddress destAddr = new HarpAddress(address.ModuleID, address.NodeID, address.ObjectID);
@@ -1416,7 +1416,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             }
             catch (Exception ex)
             {
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.NetworkSendFailed), ex);
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkUnableToSendOrReceive), ex);
             }
 
             if (request == null)
@@ -1439,7 +1439,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 }
 
                 ComLinkLoggerClient.SendLogFileEntry(LogFileEntryType.Error, "Receive operation timed out.", mGuid);
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.HoiReceiveFailed), new TimeoutException(timeout.ToString()));
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkTimeout), new TimeoutException(timeout.ToString()));
             }
 
             if (HoiDecoder2.IsException(request))
@@ -1488,7 +1488,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             switch (e.EventType)
             {
-                case TcpConnectionEventType.ForceClose:
+                case TcpConnectionEventType.ConnectionClosedByServer:
                     // A transport ForceClose triggers a full Close unless Close itself started the
                     // shutdown.
                     if (mManualClose == false)
@@ -1544,7 +1544,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 {
                     for(int i=0; i<ethernetObject.mMethods.Count; i++)
                     {
-                        if (ethernetObject.mMethods[i].mAction == HoiPacket2Constants.Hoi2Action.Get &&
+                        if (ethernetObject.mMethods[i].mAction == HoiPacket2Constants.Hoi2Action.StatusRequest &&
                             ethernetObject.mMethods[i].mName == "GetMacAddress")
                         {
                             methodInfo = ethernetObject.mMethods[i];
@@ -1553,7 +1553,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     }
                 }
                 if (methodInfo == null)
-                    ex = new ComLinkException(new HoiResult(mRoot.Address, HcResult.CannotFindQuasavelPhysicalAddressId), null);
+                    ex = new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkEthernetObjectNotFound), null);
                 else
                 {
                     object[] inParams = null;
@@ -1579,7 +1579,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         private bool GetDhcpEnable(ObjectInformation ethernetObject)
         {
             if (ethernetObject == null)
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.InvalidMethodArgument),
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.GenericInvalidParameter),
                     new ArgumentNullException("ethernetObject"));
 
             ComLinkException ex = null;
@@ -1591,7 +1591,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 {
                     for (int i = 0; i < ethernetObject.mMethods.Count; i++)
                     {
-                        if (ethernetObject.mMethods[i].mAction == HoiPacket2Constants.Hoi2Action.Get &&
+                        if (ethernetObject.mMethods[i].mAction == HoiPacket2Constants.Hoi2Action.StatusRequest &&
                             ethernetObject.mMethods[i].mName == "GetDhcpEnable")
                         {
                             methodInfo = ethernetObject.mMethods[i];
@@ -1600,7 +1600,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     }
                 }
                 if (methodInfo == null)
-                    ex = new ComLinkException(new HoiResult(mRoot.Address, HcResult.CannotFindQuasavelPhysicalAddressId));
+                    ex = new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkEthernetObjectNotFound));
                 else
                 {
                     object[] inParams = null;
@@ -1626,7 +1626,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         private int GetDhcpTimeout(ObjectInformation ethernetObject)
         {
             if (ethernetObject == null)
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.InvalidMethodArgument),
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.GenericInvalidParameter),
                     new ArgumentNullException("ethernetObject"));
 
             ComLinkException ex = null;
@@ -1638,7 +1638,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 {
                     for (int i = 0; i < ethernetObject.mMethods.Count; i++)
                     {
-                        if (ethernetObject.mMethods[i].mAction == HoiPacket2Constants.Hoi2Action.Get &&
+                        if (ethernetObject.mMethods[i].mAction == HoiPacket2Constants.Hoi2Action.StatusRequest &&
                             ethernetObject.mMethods[i].mName == "GetDhcpTimeout")
                         {
                             methodInfo = ethernetObject.mMethods[i];
@@ -1647,7 +1647,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     }
                 }
                 if (methodInfo == null)
-                    ex = new ComLinkException(new HoiResult(mRoot.Address, HcResult.CannotFindQuasavelPhysicalAddressId));
+                    ex = new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkEthernetObjectNotFound));
                 else
                 {
                     object[] inParams = null;
@@ -1690,8 +1690,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             if (!mObjectTree.IsValid)
             {
                 if (Connected)
-                    throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.CannotFindRootObject));
-                throw new ComLinkException(new HoiResult(new HarpAddress(), HcResult.ServerTimeOut));
+                    throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkNoRootObjectFound));
+                throw new ComLinkException(new HoiResult(new HarpAddress(), HcResult.ComLinkTimeout));
             }
         }
 
@@ -1760,7 +1760,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
         private static void SendIdentifyRequest(ComLink comLink, string addr, int port, RegistrationPacket2 txPacket)
         {
-            comLink.Connect(Guid.NewGuid().ToString(), addr, port, ConnectionIntent.Both, 300);
+            comLink.Connect(Guid.NewGuid().ToString(), addr, port, ConnectionIntent.Service, 300);
 
             RegistrationPacket2 rxPacket = null;
             ComLinkException comLinkException = null;
@@ -1774,7 +1774,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 catch (Exception ex)
                 {
                     comLinkException = new ComLinkException(new HoiResult(comLink.mRoot.Address,
-                        HcResult.EstablishInstrumentAddressFailed), ex);
+                        HcResult.ComLinkFailedToSendIdentificationRequest), ex);
                 }
 
                 if (comLinkException == null && rxPacket == null)
@@ -1787,7 +1787,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                 if (comLinkException == null && rxPacket == null)
                     comLinkException = new ComLinkException(new HoiResult(comLink.mRoot.Address,
-                        HcResult.NoInstrumentAddressResponse));
+                        HcResult.ComLinkNoResponseFromInstrumentRegistrationServer));
                 else if (comLinkException == null && rxPacket.ResponseCode != HcResult.Success)
                 {
                     HcResult hopiResult = HcResult.Success;
@@ -1802,7 +1802,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         {
                             if (RegistrationDecoder2.IsIncompatibleVersion(option) == true)
                             {
-                                hopiResult = HcResult.EstablishInstrumentAddressFailed;
+                                hopiResult = HcResult.ComLinkInvalidProtocolVersion;
                                 break;
                             }
                         }
@@ -2139,7 +2139,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             try
             {
-                SendAndReceiveEx(objectInformation.mAddress, 0, HoiPacket2Constants.Hoi2Action.Get,
+                SendAndReceiveEx(objectInformation.mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest,
                     1, ref inParameters, out outParameters, Timeout2);
             }
             catch (Exception)
@@ -2219,7 +2219,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             try
             {
-                SendAndReceiveEx(objectInformation.mAddress, 0, HoiPacket2Constants.Hoi2Action.Get,
+                SendAndReceiveEx(objectInformation.mAddress, 0, HoiPacket2Constants.Hoi2Action.StatusRequest,
                     1, ref inParameters, out outParameters, Timeout2);
             }
             catch (Exception)
@@ -2289,7 +2289,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             try
             {
-                SendAndReceiveEx(address, 0, HoiPacket2Constants.Hoi2Action.Get, 2,
+                SendAndReceiveEx(address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2,
                     ref inParameters, out outParameters, Timeout2);
 
                 if (FirmwareConstants2.DefaultMethodsInterface.GetMethodInformation.IsValidResponse(outParameters)
@@ -2317,7 +2317,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         case FirmwareConstants2.FirmwareTypes.Direction.In: parameterInformation.mDirection = Direction.In; break;
                         case FirmwareConstants2.FirmwareTypes.Direction.Out: parameterInformation.mDirection = Direction.Out; break;
                         case FirmwareConstants2.FirmwareTypes.Direction.InOut: parameterInformation.mDirection = Direction.InOut; break;
-                        case FirmwareConstants2.FirmwareTypes.Direction.Return: parameterInformation.mDirection = Direction.RetVal; break;
+                        case FirmwareConstants2.FirmwareTypes.Direction.RetVal: parameterInformation.mDirection = Direction.RetVal; break;
                     }
                     parameterInformation.mName = parameterNames[i];
 
@@ -2337,7 +2337,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             try
             {
-                SendAndReceiveEx(address, 0, HoiPacket2Constants.Hoi2Action.Get, 3,
+                SendAndReceiveEx(address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3,
                     ref inParameters, out outParameters, Timeout2);
             }
             catch (Exception) { return null; }
@@ -2506,10 +2506,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             switch ((int)outParameters[0] & 0xF000)
             {
                 case 0x0000:
-                    methodInformation.mAction = HoiPacket2Constants.Hoi2Action.Get;
+                    methodInformation.mAction = HoiPacket2Constants.Hoi2Action.StatusRequest;
                     break;
                 case 0x1000:
-                    methodInformation.mAction = HoiPacket2Constants.Hoi2Action.Act;
+                    methodInformation.mAction = HoiPacket2Constants.Hoi2Action.CommandRequest;
                     break;
             }
             methodInformation.mMethodID = (ushort)(int)outParameters[0];
@@ -2631,7 +2631,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 else if (typeof(RegistrationProtocolException) == e.GetType())
                     throw new ComLinkException(((RegistrationProtocolException)e).mResult, e);
                 else
-                    throw new ComLinkException(new HoiResult(HcResult.HoiRegistrationFailed), e);
+                    throw new ComLinkException(new HoiResult(HcResult.ComLinkHarpAddressRegistrationFailed), e);
             }
         }
 
@@ -2688,7 +2688,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     "Failed to register during attempt."));
                 // mRoot is still null on a first registration, so building this result throws
                 // NullReferenceException. RegisterPC then wraps that as HoiRegistrationFailed.
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.HoiRegistrationFailed), ex);
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkHarpAddressRegistrationFailed), ex);
             }
 
             if (request == null)
@@ -2724,7 +2724,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.UnregisteredAddress,
                     "Failed to register during attempt."));
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.HoiRegistrationFailed), ex);
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkHarpAddressRegistrationFailed), ex);
             }
 
             VerifyRegistrationResponse(request, src, dst);
@@ -2742,8 +2742,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             if (requestedAddress == null)
                 throw new ArgumentNullException("requestedAddress");
 
-            if (packet.ActionCode != RegistrationActionCode.Response)
-                throw new RegistrationProtocolException(new HoiResult(HcResult.RegistrationProtocolInvalidPacketReceived));
+            if (packet.ActionCode != RegistrationActionCode.RegistrationResponse)
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkInvalidRegistrationAction));
 
             if (packet.ResponseCode != HcResult.Success)
                 throw new RegistrationProtocolException(new HoiResult(serverAddress, packet.ResponseCode));
@@ -2751,10 +2751,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // The server must confirm exactly the address that was requested and echo it as the
             // response address. Otherwise the registration is refused.
             if (packet.RequestedAddress.IsEqual(requestedAddress) == false)
-                throw new RegistrationProtocolException(new HoiResult(HcResult.RegistrationProtocolCouldNotRegisterRequestedAddress));
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkUnexpectedRequestedHarpAddressReturned));
 
             if (packet.RequestedAddress.IsEqual(packet.ResponseAddress) == false)
-                throw new RegistrationProtocolException(new HoiResult(HcResult.RegistrationProtocolCouldNotRegisterRequestedAddress));
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkUnexpectedRequestedHarpAddressReturned));
         }
 
         private static void VerifyRegistrationResponse(RegistrationPacket2 packet, HarpAddress requestedAddress,
@@ -2767,8 +2767,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             if (serverAddress == null)
                 throw new ArgumentNullException("serverAddress");
 
-            if (packet.ActionCode != RegistrationPacket2Constants.RegistrationActionCode2.Response)
-                throw new RegistrationProtocolException(new HoiResult(HcResult.RegistrationProtocolInvalidPacketReceived));
+            if (packet.ActionCode != RegistrationPacket2Constants.RegistrationActionCode2.RegistrationResponse)
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkInvalidRegistrationAction));
 
             // When the server rejects, its options are checked first so that a version or option
             // mismatch gets a specific code. The first matching option wins.
@@ -2777,20 +2777,20 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 foreach (RegistrationPacket2.PacketOption regPackOption in packet.Options)
                 {
                     if (RegistrationDecoder2.IsIncompatibleVersion(regPackOption))
-                        throw new ComLinkException(new HoiResult(HcResult.RegistrationProtocolVersionNotSupported));
+                        throw new ComLinkException(new HoiResult(HcResult.ComLinkInvalidProtocolVersion));
 
                     if (RegistrationDecoder2.IsUnsupportedOption(regPackOption))
                         throw new ComLinkException(new HoiResult(
-                            HcResult.RegistrationProtocolUnsupportedRequestOption));
+                            HcResult.ComLinkUnsupportedOptionsDetectedByServer));
                 }
                 throw new RegistrationProtocolException(new HoiResult(serverAddress, packet.ResponseCode));
             }
 
             if (packet.RequestedAddress.IsEqual(requestedAddress) == false)
-                throw new RegistrationProtocolException(new HoiResult(HcResult.RegistrationProtocolCouldNotRegisterRequestedAddress));
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkUnexpectedRequestedHarpAddressReturned));
 
             if (packet.RequestedAddress.IsEqual(packet.ResponseAddress) == false)
-                throw new RegistrationProtocolException(new HoiResult(HcResult.RegistrationProtocolCouldNotRegisterRequestedAddress));
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkUnexpectedRequestedHarpAddressReturned));
         }
 
         private void DeregisterPC()
@@ -2824,7 +2824,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception ex)
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.UnregisteredAddress, "Failed to deregister during attempt."));
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.HoiDeregistrationFailed), ex);
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkHarpAddressDeregistrationFailed), ex);
             }
 
             if (request == null)
@@ -2851,7 +2851,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             catch (Exception ex)
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.UnregisteredAddress, "Failed to deregister during attempt."));
-                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.HoiDeregistrationFailed), ex);
+                throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkHarpAddressDeregistrationFailed), ex);
             }
 
             VerifyDeregistrationResponse(request, dst);
@@ -2863,9 +2863,9 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 throw new ArgumentNullException("packet");
 
 
-            // The old deregistration reply must echo the Deregister action code, not Response.
-            if (packet.ActionCode != RegistrationActionCode.Deregister)
-                throw new RegistrationProtocolException(new HoiResult(HcResult.RegistrationProtocolInvalidPacketReceived));
+            // The old deregistration reply must echo the DeregistrationResponse action code, not RegistrationResponse.
+            if (packet.ActionCode != RegistrationActionCode.DeregistrationResponse)
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkInvalidRegistrationAction));
 
             if (packet.ResponseCode != HcResult.Success)
                 throw new RegistrationProtocolException(new HoiResult(address, packet.ResponseCode));
@@ -2876,8 +2876,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             if (packet == null)
                 throw new ArgumentNullException("packet");
 
-            if (packet.ActionCode != RegistrationPacket2Constants.RegistrationActionCode2.Deregister)
-                throw new RegistrationProtocolException(new HoiResult(HcResult.RegistrationProtocolInvalidPacketReceived));
+            if (packet.ActionCode != RegistrationPacket2Constants.RegistrationActionCode2.DeregistrationResponse)
+                throw new RegistrationProtocolException(new HoiResult(HcResult.ComLinkInvalidRegistrationAction));
 
             if (packet.ResponseCode != HcResult.Success)
                 throw new RegistrationProtocolException(new HoiResult(address, packet.ResponseCode));
@@ -2915,7 +2915,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.UnregisteredAddress,
                     "Failed to send a ConnectionPacket."));
-                throw new ComLinkException(new HoiResult(HcResult.ConnectionProtocolSendFailed), ex);
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkFailedToSendConnectionPacket), ex);
             }
 
             if (rxPacketList == null)
@@ -2927,7 +2927,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     throw new ComLinkException(new HoiResult(ipEx.Error), ipEx);
                 }
 
-                throw new ComLinkException(new HoiResult(HcResult.HoiReceiveFailed));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkTimeout));
             }
 
             // The server version comes from the IP layer after the first exchange, so it is known
@@ -2938,24 +2938,24 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 switch (rxPacket.Command)
                 {
-                    case ConnectionCommand.NodeIdRequest:
-                        if (rxPacket.Type != ConnectionType.Value)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidResponseReceived));
-                        if (rxPacket.ResponseCode == ResponseCode.Value0)
+                    case ConnectionCommand.NodeId:
+                        if (rxPacket.Type != ConnectionType.Response)
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkNodeIdNegotiationFailure));
+                        if (rxPacket.ResponseCode == ResponseCode.NoError)
                             nodeID = rxPacket.DataValue;
                         else
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidResponseReceived));
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkNodeIdNegotiationFailure));
                         break;
 
-                    case ConnectionCommand.ConnectionIntent:
-                        if (rxPacket.Type != ConnectionType.Value)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidIntentResponseReceived));
+                    case ConnectionCommand.Intent:
+                        if (rxPacket.Type != ConnectionType.Response)
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkConnectionIntentError));
                         // The server must echo the same intent. Any other value is treated as a
                         // refusal.
                         if (rxPacket.DataValue != (ushort)intent)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidIntentResponseReceived));
-                        if (rxPacket.ResponseCode != ResponseCode.Value0)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidIntentResponseReceived));
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkConnectionIntentError));
+                        if (rxPacket.ResponseCode != ResponseCode.NoError)
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkConnectionIntentError));
                         break;
                 }
             }
@@ -2982,7 +2982,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.UnregisteredAddress,
                     "Failed to send a ConnectionPacket."));
-                throw new ComLinkException(new HoiResult(HcResult.ConnectionProtocolSendFailed), ex);
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkFailedToSendConnectionPacket), ex);
             }
 
             if (rxPacket == null)
@@ -2994,7 +2994,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     throw new ComLinkException(new HoiResult(ipEx.Error), ipEx);
                 }
 
-                throw new ComLinkException(new HoiResult(HcResult.HoiReceiveFailed));
+                throw new ComLinkException(new HoiResult(HcResult.ComLinkTimeout));
             }
 
             mInstrumentVersion.SetVersion(mIpInterface.Version);
@@ -3003,39 +3003,39 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 switch (packet.Command)
                 {
-                    case ConnectionCommand.NodeIdRequest:
-                        // Response code Value0 is the only one that carries a usable node id. A
+                    case ConnectionCommand.NodeId:
+                        // Response code NoError is the only one that carries a usable node id. A
                         // version mismatch gets its own code, and all other codes fail.
-                        if (packet.ResponseCode == ResponseCode.Value0)
+                        if (packet.ResponseCode == ResponseCode.NoError)
                             nodeId = packet.DataValue;
 
-                        else if (packet.ResponseCode == ResponseCode.VersionNotSupported)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.RegistrationProtocolVersionNotSupported));
+                        else if (packet.ResponseCode == ResponseCode.InvalidVersion)
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkInvalidProtocolVersion));
 
-                        else if (packet.Type != ConnectionType.Value)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidResponseReceived));
+                        else if (packet.Type != ConnectionType.Response)
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkNodeIdNegotiationFailure));
                         else
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidResponseReceived));
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkNodeIdNegotiationFailure));
                         break;
 
-                    case ConnectionCommand.ConnectionIntent:
-                        if (packet.Type != ConnectionType.Value)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidIntentResponseReceived));
+                    case ConnectionCommand.Intent:
+                        if (packet.Type != ConnectionType.Response)
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkConnectionIntentError));
                         if (packet.DataValue != (ushort)intent)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidIntentResponseReceived));
-                        if (packet.ResponseCode != ResponseCode.Value0)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidIntentResponseReceived));
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkConnectionIntentError));
+                        if (packet.ResponseCode != ResponseCode.NoError)
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkConnectionIntentError));
                         break;
 
                     case ConnectionCommand.KeepAliveTimeout:
-                        if (packet.Type != ConnectionType.Value)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidKeepAliveResponseReceived));
+                        if (packet.Type != ConnectionType.Response)
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkUnableToConfigureKeepAlive));
                         // The server must accept the exact keep-alive rate. A rate it will not
                         // honour fails the connection.
                         if (packet.DataValue != keepAliveRate)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidKeepAliveResponseReceived));
-                        if (packet.ResponseCode != ResponseCode.Value0)
-                            throw new ConnectionProtocolException(new HoiResult(HcResult.ConnectionProtocolInvalidKeepAliveResponseReceived));
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkUnableToConfigureKeepAlive));
+                        if (packet.ResponseCode != ResponseCode.NoError)
+                            throw new ConnectionProtocolException(new HoiResult(HcResult.ComLinkUnableToConfigureKeepAlive));
                         break;
                 }
             }
@@ -3263,13 +3263,13 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // The HARP layer is attached to IP before HOI and registration are attached to HARP.
             // Each failure is wrapped with a stage-specific init code.
             try { mIpInterface.Introduce(mHarp); }
-            catch (System.Exception ex) { throw new ComLinkException(new HoiResult(HcResult.HoiInitializationFailed), ex); }
+            catch (System.Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkTransportTransportableIntroductionFailure), ex); }
             try { mIpInterface.Introduce(mConnection); }
-            catch (System.Exception ex) { throw new ComLinkException(new HoiResult(HcResult.HoiInitializationFailed), ex); }
+            catch (System.Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkTransportTransportableIntroductionFailure), ex); }
             try { HarpProtocol.Introduce(mHarp, mHoi); }
-            catch (System.Exception ex) { throw new ComLinkException(new HoiResult(HcResult.HoiInitializationFailed2), ex); }
+            catch (System.Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkHarpHarpableIntroductionFailure), ex); }
             try { HarpProtocol.Introduce(mHarp, mRegistration); }
-            catch (System.Exception ex) { throw new ComLinkException(new HoiResult(HcResult.HoiInitializationFailed2), ex); }
+            catch (System.Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkHarpHarpableIntroductionFailure), ex); }
         }
 
         private void CreateNewCommunicationObjects()
@@ -3280,13 +3280,13 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             mRegistration2 = new RegistrationProtocol2();
 
             try { mIpInterface.Introduce(mHarp2); }
-            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.HoiInitializationFailed), ex); }
+            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkTransportTransportableIntroductionFailure), ex); }
             try { mIpInterface.Introduce(mConnection2); }
-            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.HoiInitializationFailed), ex); }
+            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkTransportTransportableIntroductionFailure), ex); }
             try { HarpProtocol2.Introduce(mHarp2, mHoi2); }
-            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.HoiInitializationFailed2), ex); }
+            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkHarpHarpableIntroductionFailure), ex); }
             try { HarpProtocol2.Introduce(mHarp2, mRegistration2); }
-            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.HoiInitializationFailed2), ex); }
+            catch (Exception ex) { throw new ComLinkException(new HoiResult(HcResult.ComLinkHarpHarpableIntroductionFailure), ex); }
         }
         #endregion
 

@@ -200,7 +200,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 		    					catch(ConnectionException)
                                 {}
                                 ComLinkLoggerClient.KillLogThread(mGuid);
-                                OnTcpConnectionEvent(this, new TcpConnectionEventArgs(TcpConnectionEventType.TcpConnectionRemoteClose));
+                                OnTcpConnectionEvent(this, new TcpConnectionEventArgs(TcpConnectionEventType.ConnectionClosedByServer));
 								break;
 							}
 							else
@@ -237,7 +237,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 										catch(ConnectionException)
 										{}
 										ComLinkLoggerClient.KillLogThread(mGuid);
-										OnTcpConnectionEvent(this, new TcpConnectionEventArgs(TcpConnectionEventType.TcpConnectionRemoteClose));
+										OnTcpConnectionEvent(this, new TcpConnectionEventArgs(TcpConnectionEventType.ConnectionClosedByServer));
 										break;
 									}
 									// This leaves the count still to read after the header; the

@@ -6,12 +6,8 @@ using Quasavel.ML600.INVConfiguration;
 using Quasavel.ML600.INVPumpConfiguration;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.Framework;
 using System.Runtime.InteropServices;
 using System.Collections;
-using IHamiPackable = Quasavel.Components.TransportLayer.Protocols.IHamiPackable;
-using ALib = Quasavel.Components.Framework.LoggingLibrary;
-using HxLogger = Quasavel.Components.Framework.LoggingLibrary.HxLogger;
 
 namespace Quasavel.ML600
 {
@@ -95,7 +91,7 @@ namespace Quasavel.ML600
                                 // The reply array replaces Params2. An empty reply skips the block
                                 // below, but a reply with fewer than three items would throw on
                                 // indexing.
-                                _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Get, 3, ref Params1, out Params2, _timeout);
+                                _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref Params1, out Params2, _timeout);
                                 int tempslack = 0;
                                 tempslack = Params2.Length;
                                 if (tempslack > 0)
@@ -129,7 +125,7 @@ namespace Quasavel.ML600
                                     inputs.CopyTo(Params1);
                                 }
                                 object[] Params2 = new Object[0];
-                                _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Get, 3, ref Params1, out Params2, ML600System._systemTimeout);
+                                _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref Params1, out Params2, ML600System._systemTimeout);
                                 int tempslack = 0;
                                 tempslack = Params2.Length;
                                 if (tempslack > 0)
@@ -205,7 +201,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref Params1, out Params2, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref Params1, out Params2, _timeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                     }
@@ -224,7 +220,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Execute, 1, ref Params1, out Params2, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref Params1, out Params2, ML600System._systemTimeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                     }
@@ -243,7 +239,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref Params1, out Params2, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref Params1, out Params2, _timeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                     }
@@ -262,7 +258,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Execute, 2, ref Params1, out Params2, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref Params1, out Params2, ML600System._systemTimeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                     }
@@ -280,7 +276,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref Params1, out Params2, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref Params1, out Params2, _timeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                     }
@@ -299,7 +295,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Execute, 3, ref Params1, out Params2, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref Params1, out Params2, ML600System._systemTimeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                     }
@@ -318,7 +314,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref Params1, out Params2, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref Params1, out Params2, _timeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         // For an empty reply, GetUpperBound(0) is -1, so the indexing below throws
@@ -342,7 +338,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 4, ref Params1, out Params2, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref Params1, out Params2, ML600System._systemTimeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         int len = Params2.GetUpperBound(0);
@@ -363,7 +359,7 @@ namespace Quasavel.ML600
                         {
                             inputs.CopyTo(Params1);
                         }                        object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref Params1, out Params2, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref Params1, out Params2, _timeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                     }
@@ -383,7 +379,7 @@ namespace Quasavel.ML600
                         {
                             inputs.CopyTo(Params1);
                         }                        object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Execute, 5, ref Params1, out Params2, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref Params1, out Params2, ML600System._systemTimeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                     }
@@ -402,7 +398,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref Params1, out Params2, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref Params1, out Params2, _timeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         int len = Params2.GetUpperBound(0);
@@ -423,7 +419,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 6, ref Params1, out Params2, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref Params1, out Params2, ML600System._systemTimeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         int len = Params2.GetUpperBound(0);
@@ -450,7 +446,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Get, 1, ref Params1, out Params2, _timeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref Params1, out Params2, _timeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         // A non-empty reply must hold at least four items of exactly string,
@@ -482,7 +478,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Get, 1, ref Params1, out Params2, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref Params1, out Params2, ML600System._systemTimeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         if (tempslack > 0)
@@ -512,7 +508,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Get, 2, ref Params1, out Params2, _timeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref Params1, out Params2, _timeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         // A non-empty reply must carry six items in the order byte, byte, ushort,
@@ -546,7 +542,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Get, 2, ref Params1, out Params2, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref Params1, out Params2, ML600System._systemTimeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         if (tempslack > 0)
@@ -579,7 +575,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Get, 3, ref Params1, out Params2, _timeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref Params1, out Params2, _timeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         // A non-empty reply must carry three boxed ushort values: module, node and
@@ -611,7 +607,7 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }
                         object[] Params2 = new Object[0];
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Get, 3, ref Params1, out Params2, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref Params1, out Params2, ML600System._systemTimeout);
                         int tempslack = 0;
                         tempslack = Params2.Length;
                         if (tempslack > 0)

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.MfgTest;
 
 /// <summary>
 	/// This code declares interfaces that are classes in this library

@@ -1,4 +1,3 @@
-using Quasavel.Components.Base;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
 using Hoi2Action = Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action;
@@ -46,7 +45,7 @@ namespace Quasavel.ML600
 						// SendAndReceive replaces it through the out parameter.
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 7, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 7, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -72,7 +71,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 8, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 8, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -90,7 +89,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 8, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 8, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -115,7 +114,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 9, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 9, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -134,7 +133,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 9, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 9, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -155,7 +154,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 10, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 10, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -173,7 +172,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 10, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 10, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -199,7 +198,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 11, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 11, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -219,7 +218,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 11, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 11, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -240,7 +239,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 12, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 12, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						// The value returned is the last element of the response array, not the
@@ -266,7 +265,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 12, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 12, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -288,7 +287,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 13, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 13, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -309,7 +308,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 13, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 13, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -332,7 +331,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 14, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 14, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -351,7 +350,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 14, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 14, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -375,7 +374,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 15, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 15, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -396,7 +395,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 15, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 15, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -423,7 +422,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 16, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 16, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -442,7 +441,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 16, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 16, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -464,7 +463,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 17, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 17, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -485,7 +484,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 17, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 17, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -508,7 +507,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 18, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 18, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -527,7 +526,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 18, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 18, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -554,7 +553,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 19, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 19, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -573,7 +572,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 19, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 19, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -593,7 +592,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 20, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 20, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -612,7 +611,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 20, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 20, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -640,7 +639,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 21, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 21, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -659,7 +658,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 21, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 21, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -679,7 +678,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 22, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 22, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -698,7 +697,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 22, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 22, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -725,7 +724,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 23, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 23, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -744,7 +743,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 23, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 23, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -764,7 +763,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 24, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 24, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -786,7 +785,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 24, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 24, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -815,7 +814,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 25, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 25, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -834,7 +833,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 25, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 25, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -854,7 +853,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 26, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 26, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -873,7 +872,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 26, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 26, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -900,7 +899,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 27, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 27, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -919,7 +918,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 27, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 27, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -939,7 +938,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 28, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 28, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -958,7 +957,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 28, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 28, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -985,7 +984,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 29, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 29, ref InParamValues, out OutParamValues, _timeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -1004,7 +1003,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Command, 29, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.CommandRequest, 29, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						// Ignore response data returned from the object that satisfied the above command
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
@@ -1025,7 +1024,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 30, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 30, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -1044,7 +1043,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 30, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 30, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -1066,7 +1065,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 31, ref InParamValues, out OutParamValues, _timeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 31, ref InParamValues, out OutParamValues, _timeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);
@@ -1085,7 +1084,7 @@ namespace Quasavel.ML600
 							InParams.CopyTo(InParamValues);
 						object[] OutParamValues = new object[0];
 						// Send data request -and- receive response from the object
-						_connection.SendAndReceive( _address, 1, Hoi2Action.Request, 31, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
+						_connection.SendAndReceive( _address, 1, Hoi2Action.StatusRequest, 31, ref InParamValues, out OutParamValues, ML600System._systemTimeout );
 						int returnLength = 0;
 						returnLength = OutParamValues.Length;
 						returnLength = OutParamValues.GetUpperBound(0);

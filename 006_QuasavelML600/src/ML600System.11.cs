@@ -5,8 +5,6 @@ namespace Quasavel.ML600
     using Quasavel.Components.TransportLayer;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
     using Quasavel.Components.TransportLayer.Protocols;
-    using Quasavel.Components.SoapServices;
-    using Quasavel.Interfaces.SCD;
 
     public partial class ML600System
     {
@@ -59,7 +57,7 @@ namespace Quasavel.ML600
                         returnValues = new object[0];
                         // The write carries exactly one value, the enable flag, to action 32. This
                         // call waits at most _timeout milliseconds for the exchange to finish.
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 32, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 32, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -82,7 +80,7 @@ namespace Quasavel.ML600
                         returnValues = new object[0];
                         // Action 32 and the one boolean payload must stay identical to the timed
                         // overload, so that both forms set the same state.
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 32, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 32, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -103,7 +101,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 33, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         // GetUpperBound(0) is one less than the length, so the result comes from
@@ -131,7 +129,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 33, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         // As above, the last element of the reply is taken. An empty reply makes
@@ -166,7 +164,7 @@ namespace Quasavel.ML600
                         returnValues = new object[0];
                         // Action 34 is the write. GetType reads the same setting back through
                         // action 35.
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 34, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 34, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -187,7 +185,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 34, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 34, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -208,7 +206,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 35, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 35, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         // The byte comes from the last element of the reply. An empty reply gives
@@ -234,7 +232,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 35, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 35, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         arrayLength = returnValues.GetUpperBound(0);
@@ -268,7 +266,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 36, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         // Only an empty reply is screened out. Any non-empty reply is read at
@@ -301,7 +299,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 36, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         // An empty reply leaves the preset zeros in place.
@@ -337,7 +335,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 37, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 37, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -367,7 +365,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 37, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 37, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -405,7 +403,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 38, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 38, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -435,7 +433,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 38, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 38, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -470,7 +468,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 39, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 39, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -500,7 +498,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 39, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 39, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -535,7 +533,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 40, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 40, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -565,7 +563,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 40, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 40, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -600,7 +598,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 41, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 41, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -629,7 +627,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 41, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 41, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -664,7 +662,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 42, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 42, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -693,7 +691,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Read, 42, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 42, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -723,7 +721,7 @@ namespace Quasavel.ML600
                         returnValues = new object[0];
                         // Writing non-volatile memory can take longer than a plain setting change,
                         // and _timeout is the only bound placed on it here.
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 43, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 43, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -742,7 +740,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 43, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 43, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -767,7 +765,7 @@ namespace Quasavel.ML600
                         returnValues = new object[0];
                         // The call returns once the exchange completes. Nothing from the reply is
                         // read back.
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 44, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 44, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -786,7 +784,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 44, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 44, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -810,7 +808,7 @@ namespace Quasavel.ML600
                         object[] returnValues;
                         returnValues = new object[0];
                         // This sends no parameters, and nothing from the reply is used.
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 45, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 45, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -829,7 +827,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 45, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 45, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -853,7 +851,7 @@ namespace Quasavel.ML600
                         object[] returnValues;
                         returnValues = new object[0];
                         // This sends no parameters, and nothing from the reply is used.
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 46, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 46, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -872,7 +870,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 46, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 46, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                     }
@@ -904,7 +902,7 @@ namespace Quasavel.ML600
                         returnValues = new object[0];
                         // Interface 0 with read actions 1, 2 and 3 forms the discovery set: object
                         // info, method info and subobject info.
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Read, 1, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         // Only an empty reply is screened out. A non-empty reply is read at
@@ -942,7 +940,7 @@ namespace Quasavel.ML600
                         object[] returnValues;
                         returnValues = new object[0];
                         // This must stay on interface 0, action 1, to match the timed overload.
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Read, 1, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -982,7 +980,7 @@ namespace Quasavel.ML600
                         object[] returnValues;
                         returnValues = new object[0];
                         // Read action 2 on interface 0 is the method description query.
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Read, 2, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         // Six fields come back in order: interface id, action, action id, name,
@@ -1023,7 +1021,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Read, 2, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -1061,7 +1059,7 @@ namespace Quasavel.ML600
                         object[] returnValues;
                         returnValues = new object[0];
                         // Read action 3 on interface 0 is the subobject query.
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Read, 3, ref parameterArray, out returnValues, _timeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref parameterArray, out returnValues, _timeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         // Three ushort fields come back in the same order as an ObjectAddress:
@@ -1094,7 +1092,7 @@ namespace Quasavel.ML600
                         }
                         object[] returnValues;
                         returnValues = new object[0];
-                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.Read, 3, ref parameterArray, out returnValues, _systemTimeout);
+                        _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref parameterArray, out returnValues, _systemTimeout);
                         int outputLength;
                         outputLength = returnValues.Length;
                         if ((outputLength > 0))
@@ -1162,7 +1160,7 @@ namespace Quasavel.ML600
                             returnValues = new object[0];
                             // Action 2 on interface 1 is the absolute move. MoveRel uses action 3
                             // with the same payload layout.
-                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 2, ref parameterArray, out returnValues, _timeout);
+                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref parameterArray, out returnValues, _timeout);
                             int outputLength;
                             outputLength = returnValues.Length;
                         }
@@ -1190,7 +1188,7 @@ namespace Quasavel.ML600
                             }
                             object[] returnValues;
                             returnValues = new object[0];
-                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 2, ref parameterArray, out returnValues, _systemTimeout);
+                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref parameterArray, out returnValues, _systemTimeout);
                             int outputLength;
                             outputLength = returnValues.Length;
                         }
@@ -1223,7 +1221,7 @@ namespace Quasavel.ML600
                             returnValues = new object[0];
                             // Action 3 is the relative move, and the call waits at most _timeout
                             // milliseconds.
-                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 3, ref parameterArray, out returnValues, _timeout);
+                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref parameterArray, out returnValues, _timeout);
                             int outputLength;
                             outputLength = returnValues.Length;
                         }
@@ -1284,7 +1282,7 @@ namespace Quasavel.ML600
                             returnValues = new object[0];
                             // An initialization can involve motion, and _timeout is the only bound
                             // on how long this call waits.
-                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 1, ref parameterArray, out returnValues, _timeout);
+                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref parameterArray, out returnValues, _timeout);
                             int outputLength;
                             outputLength = returnValues.Length;
                         }
@@ -1305,7 +1303,7 @@ namespace Quasavel.ML600
                             }
                             object[] returnValues;
                             returnValues = new object[0];
-                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Write, 1, ref parameterArray, out returnValues, _systemTimeout);
+                            _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref parameterArray, out returnValues, _systemTimeout);
                             int outputLength;
                             outputLength = returnValues.Length;
                         }

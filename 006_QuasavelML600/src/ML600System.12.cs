@@ -87,7 +87,7 @@ namespace Quasavel.ML600
                    // has no timeout overload, so it always waits with the system-wide timeout cast
                    // to int. inparamArray goes by ref, so the callee may replace it; nothing here
                    // reads it afterwards.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 3, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    // Nothing is returned, but reading Length still touches the reply. A null
                    // outparam throws NullReferenceException here, so a normal return means a
@@ -123,7 +123,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // _timeout is passed through as given. Per the summary, -1 waits without limit
                     // and 0 only tests the first time.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 4, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The result is taken from the last element of the reply. With a one-element
@@ -161,7 +161,7 @@ namespace Quasavel.ML600
                    // The system-wide timeout is read on every call, not captured once. A change to
                    // ML600System._systemTimeout therefore affects the next call of every overload
                    // that has no timeout parameter.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 4, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                    // As in the timeout overload, the value comes from the last reply element, and
@@ -205,7 +205,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 5 separates this from the relative move (3), although both use
                     // SET_VALUE. Apart from the Length read that follows, the reply is not used.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 5, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -234,7 +234,7 @@ namespace Quasavel.ML600
                    object[] outparam;
                    // This is the same request as the timeout overload, waiting with the
                    // system-wide timeout instead.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 5, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -268,7 +268,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 6 is a separate request from the step position (4). The two values
                     // come from different exchanges and are not compared or combined here.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 6, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The encoder value is the last reply element. An empty reply throws
@@ -300,7 +300,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // The wait uses the system-wide timeout cast to int.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 6, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                    // The value is read from the last reply element, as in the timeout overload.
@@ -334,7 +334,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 7 differs from SetEncoderPosition's command 8, which sends an
                     // explicit value. Both use SET_VALUE.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 7, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -357,7 +357,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // The wait uses the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 7, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -395,7 +395,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 8 uses SET_VALUE like the other setters here, but unlike them this
                     // method also returns a value taken from the reply.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 8, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The returned value is the last reply element, documented as the new encoder
@@ -432,7 +432,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // The wait uses the system-wide timeout cast to int.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 8, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 8, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                    // The new position is read from the last reply element; an empty reply throws
@@ -488,7 +488,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 9. This method returns as soon as SendAndReceive returns, and
                     // nothing here polls for the end of the homing run.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 9, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -528,7 +528,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // Homing waits with the system-wide timeout, cast to int.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 9, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -563,7 +563,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 10 with GET_VALUE; the timeout range in the summary is passed
                     // through as given.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 10, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The state is the last reply element. An empty reply makes this -1, and the
@@ -596,7 +596,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // The wait uses the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 10, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                    // The last reply element holds the state.
@@ -633,7 +633,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 11 with SET_VALUE; the reply is not used beyond the Length read.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 11, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -658,7 +658,7 @@ namespace Quasavel.ML600
                    object[] outparam;
                    // This stop waits with the system-wide timeout, so its blocking time follows
                    // that value.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 11, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -687,7 +687,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 12. Swapping 11 and 12 between the two stop methods would exchange
                     // hard and soft stop with no other visible change.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 12, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -710,7 +710,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // The wait uses the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 12, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 12, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -746,7 +746,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 13 writes the setting. IsStallDetectionEnabled reads it back with
                     // command 14.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 13, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -773,7 +773,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // Command 13, waiting with the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 13, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -807,7 +807,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 14 with GET_VALUE, the read-back partner of command 13.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 14, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The state is the last reply element.
@@ -839,7 +839,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // The wait uses the system-wide timeout.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 14, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The last reply element holds the state.
@@ -882,7 +882,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 15 writes the threshold, and GetStallThreshold reads it with command
                     // 16.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 15, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -911,7 +911,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 15, waiting with the system-wide timeout.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 15, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -945,7 +945,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 16 with GET_VALUE.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 16, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The threshold is the last reply element.
@@ -977,7 +977,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // The wait uses the system-wide timeout.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 16, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     iOutCount = outparam.GetUpperBound(0);
@@ -1014,7 +1014,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 17 reads the count, and ResetStallCount clears it with command 18.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 17, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 17, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The count is the last reply element; an empty reply throws
@@ -1047,7 +1047,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // The wait uses the system-wide timeout.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 17, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 17, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     iOutCount = outparam.GetUpperBound(0);
@@ -1080,7 +1080,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 18 with SET_VALUE; the reply is only checked for Length.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 18, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -1104,7 +1104,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // The wait uses the system-wide timeout.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 18, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 18, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -1144,7 +1144,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 19 writes the current, and GetDriveCurrentPercent reads it with
                     // command 20.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 19, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -1174,7 +1174,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // Command 19, waiting with the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 19, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -1208,7 +1208,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 20 with GET_VALUE.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 20, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The percent value is the last reply element.
@@ -1240,7 +1240,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // The wait uses the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 20, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                    iOutCount = outparam.GetUpperBound(0);
@@ -1283,7 +1283,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 21 writes the state, and IsStepperMotorEnabled reads it with command
                     // 22.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 21, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -1314,7 +1314,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // Command 21, waiting with the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 21, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -1349,7 +1349,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 22 with GET_VALUE.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 22, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The state is the last reply element.
@@ -1381,7 +1381,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // The wait uses the system-wide timeout.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 22, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     iOutCount = outparam.GetUpperBound(0);
@@ -1432,7 +1432,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 23. This method returns when SendAndReceive returns, and nothing
                     // here waits for the alignment move to finish.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 23, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -1468,7 +1468,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // Command 23, waiting with the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 23, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -1504,7 +1504,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 24 writes the mode, and GetStepMode reads it with command 25.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 24, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                 }
@@ -1532,7 +1532,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // Command 24, waiting with the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_SET_VALUE, 24, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 24, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                }
@@ -1566,7 +1566,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // Command 25 with GET_VALUE.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 25, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 25, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The mode is the last reply element.
@@ -1597,7 +1597,7 @@ namespace Quasavel.ML600
                     }
                     object[] outparam;
                     // The wait uses the system-wide timeout.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 25, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 25, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     iOutCount = outparam.GetUpperBound(0);
@@ -1643,7 +1643,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 26 reads the absolute range. It is the only read in this class that
                     // takes more than one value from the reply.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 26, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The reply is read by position: element 0 is Min and element 1 is Max. If the
@@ -1686,7 +1686,7 @@ namespace Quasavel.ML600
                    }
                    object[] outparam;
                    // Command 26, waiting with the system-wide timeout.
-                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 26, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
+                   _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref inparamArray, out outparam, (int)ML600System._systemTimeout);
                    int iOutCount = 0;
                    iOutCount =  outparam.Length;
                    // Element 0 is Min and element 1 is Max; an empty reply leaves both at 0.
@@ -1734,7 +1734,7 @@ namespace Quasavel.ML600
                     object[] outparam;
                     // Command 27 reads the relative range, which applies to offsets such as
                     // MoveRel's Position rather than to absolute positions.
-                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.HOI2_CMD_GET_VALUE, 27, ref inparamArray, out outparam, _timeout);
+                    _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 27, ref inparamArray, out outparam, _timeout);
                     int iOutCount = 0;
                     iOutCount =  outparam.Length;
                     // The reply is positional: element 0 is Min and element 1 is Max, each a boxed

@@ -4,15 +4,9 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Resources;
-using Quasavel.Components.Economical;
-using Quasavel.Components.Services.Module;
-using Quasavel.Libraries;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.Protocols;
-using Quasavel.Components.TransportLayer.PortableMessage;
-using Quasavel.Components.TransportLayer.CommunicationDevices;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.IO;
 namespace Quasavel.ML600
 {
 /// <summary>
@@ -71,7 +65,7 @@ public partial class ML600System
 							object[] __vReturnValues = new object[0];
 							 // Action ID 27 selects this query on interface 1, and the overload
 							 // without a timeout waits for ML600System._systemTimeout.
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)27, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)27, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							// An empty reply skips the reads, so the caller gets the zero defaults
 							// set above.
@@ -112,7 +106,7 @@ public partial class ML600System
 							object[] __vReturnValues = new object[0];
 							 // The caller's _timeout is passed straight through, so the wait is
 							 // whatever the caller supplies.
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)28, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)28, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -149,7 +143,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)28, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)28, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -184,7 +178,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)29, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)29, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -221,7 +215,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)29, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)29, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -255,7 +249,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)30, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)30, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -290,7 +284,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)30, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)30, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -324,7 +318,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)31, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)31, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -360,7 +354,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)31, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)31, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -394,7 +388,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)32, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)32, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -430,7 +424,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)32, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)32, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -464,7 +458,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)33, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)33, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -498,7 +492,7 @@ public partial class ML600System
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)33, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)33, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -537,7 +531,7 @@ subobjects = 0;
 				object[] __vReturnValues = new object[0];
 				 // Interface byte 0 selects the shared default method set at this object's
 				 // address.
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)1, ref __vParameterArray, out __vReturnValues, _timeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref __vParameterArray, out __vReturnValues, _timeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -576,7 +570,7 @@ subobjects = 0;
 				    __parameters.CopyTo(__vParameterArray);
 				}
 				object[] __vReturnValues = new object[0];
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)1, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -619,7 +613,7 @@ parameternames = "";
 				object[] __vReturnValues = new object[0];
 				 // Six values come back in a fixed order: interface ID, action, action ID, name,
 				 // parameter types and parameter names.
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)2, ref __vParameterArray, out __vReturnValues, _timeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref __vParameterArray, out __vReturnValues, _timeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -662,7 +656,7 @@ parameternames = "";
 				    __parameters.CopyTo(__vParameterArray);
 				}
 				object[] __vReturnValues = new object[0];
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)2, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -704,7 +698,7 @@ objectID = 0;
 				    __parameters.CopyTo(__vParameterArray);
 				}
 				object[] __vReturnValues = new object[0];
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)3, ref __vParameterArray, out __vReturnValues, _timeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref __vParameterArray, out __vReturnValues, _timeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -738,7 +732,7 @@ objectID = 0;
 				    __parameters.CopyTo(__vParameterArray);
 				}
 				object[] __vReturnValues = new object[0];
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)3, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -820,7 +814,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodSet, (ushort)1, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 						}
 
@@ -844,7 +838,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodSet, (ushort)1, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 						}
 
@@ -867,7 +861,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodSet, (ushort)2, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 						}
 
@@ -891,7 +885,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodSet, (ushort)2, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 						}
 
@@ -913,7 +907,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)3, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 							// GetUpperBound(0) points at the last reply element, so the last value
 							// is the result; an empty reply gives −1 and the read throws instead
@@ -939,7 +933,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)3, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							// The result is the last element of the reply, which must be a boxed
 							// bool.
@@ -970,7 +964,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodSet, (ushort)4, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)4, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 						}
 
@@ -997,7 +991,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodSet, (ushort)4, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)4, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 						}
 
@@ -1022,7 +1016,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)5, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -1056,7 +1050,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)5, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							if ( __uResultLength > 0)
 							{
@@ -1088,7 +1082,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)6, ref __vParameterArray, out __vReturnValues, _timeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)6, ref __vParameterArray, out __vReturnValues, _timeout);
 							int __uResultLength = __vReturnValues.Length;
 							// An empty reply leaves no element to read, so the call throws instead
 							// of reporting that the instrument is not priming.
@@ -1116,7 +1110,7 @@ objectID = (UInt16)__vReturnValues[2];
 							    __parameters.CopyTo(__vParameterArray);
 							}
 							object[] __vReturnValues = new object[0];
-							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)6, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+							 _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)6, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 							int __uResultLength = __vReturnValues.Length;
 							__uArrayLength = __vReturnValues.GetUpperBound(0);
 							return (bool)__vReturnValues[__uArrayLength];
@@ -1145,7 +1139,7 @@ subobjects = 0;
 				object[] __vReturnValues = new object[0];
 				 // The reply order is name, version, method count and sub-object count; the reads
 				 // below depend on that order.
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)1, ref __vParameterArray, out __vReturnValues, _timeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref __vParameterArray, out __vReturnValues, _timeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -1181,7 +1175,7 @@ subobjects = 0;
 				    __parameters.CopyTo(__vParameterArray);
 				}
 				object[] __vReturnValues = new object[0];
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)1, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -1220,7 +1214,7 @@ parameternames = "";
 				    __parameters.CopyTo(__vParameterArray);
 				}
 				object[] __vReturnValues = new object[0];
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)2, ref __vParameterArray, out __vReturnValues, _timeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref __vParameterArray, out __vReturnValues, _timeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -1263,7 +1257,7 @@ parameternames = "";
 				    __parameters.CopyTo(__vParameterArray);
 				}
 				object[] __vReturnValues = new object[0];
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)2, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -1303,7 +1297,7 @@ objectID = 0;
 				    __parameters.CopyTo(__vParameterArray);
 				}
 				object[] __vReturnValues = new object[0];
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)3, ref __vParameterArray, out __vReturnValues, _timeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref __vParameterArray, out __vReturnValues, _timeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{
@@ -1337,7 +1331,7 @@ objectID = 0;
 				    __parameters.CopyTo(__vParameterArray);
 				}
 				object[] __vReturnValues = new object[0];
-				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.ObjectMethodGet, (ushort)3, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
+				 _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref __vParameterArray, out __vReturnValues, ML600System._systemTimeout);
 				int __uResultLength = __vReturnValues.Length;
 				if ( __uResultLength > 0)
 				{

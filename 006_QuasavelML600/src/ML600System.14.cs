@@ -53,7 +53,7 @@ namespace Quasavel.ML600
 					object[] reply = new object[0];
 					// Sent as a get-set action even though it only queries; the action kind is
 					// part of what the device matches on.
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)MethodExecuterInterface.Member.MP, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)MethodExecuterInterface.Member.MP, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -87,7 +87,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)MethodExecuterInterface.Member.MS, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)MethodExecuterInterface.Member.MS, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -110,7 +110,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)MethodExecuterInterface.Member.MA, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)MethodExecuterInterface.Member.MA, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -134,7 +134,7 @@ namespace Quasavel.ML600
 
 					object[] reply = new object[0];
 					// Unlike IsValid, this query uses the plain get action.
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGet, (ushort)MethodExecuterInterface.Member.PE, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)MethodExecuterInterface.Member.PE, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -167,7 +167,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)MethodExecuterInterface.Member.MR, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)MethodExecuterInterface.Member.MR, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -190,7 +190,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)MethodExecuterInterface.Member.ME, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)MethodExecuterInterface.Member.ME, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -217,7 +217,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)MethodExecuterInterface.Member.SA, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)MethodExecuterInterface.Member.SA, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -240,7 +240,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)MethodExecuterInterface.Member.GA, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)MethodExecuterInterface.Member.GA, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -272,7 +272,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGet, (ushort)MethodExecuterInterface.Member.PM, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)MethodExecuterInterface.Member.PM, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -307,7 +307,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)MethodExecuterInterface.Member.SM, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)MethodExecuterInterface.Member.SM, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -330,7 +330,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)MethodExecuterInterface.Member.GE, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)MethodExecuterInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)MethodExecuterInterface.Member.GE, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -371,7 +371,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)HOILiteDefaultMethodsInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGet, (ushort)HOILiteDefaultMethodsInterface.Member.HOI_GetObjectInfo, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)HOILiteDefaultMethodsInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)HOILiteDefaultMethodsInterface.Member.HOI_GetObjectInfo, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -425,7 +425,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)HOILiteDefaultMethodsInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGet, (ushort)HOILiteDefaultMethodsInterface.Member.HOI_MethodInfo, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)HOILiteDefaultMethodsInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)HOILiteDefaultMethodsInterface.Member.HOI_MethodInfo, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -476,7 +476,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)HOILiteDefaultMethodsInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGet, (ushort)HOILiteDefaultMethodsInterface.Member.HOI_GetSubObjectInfo, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)HOILiteDefaultMethodsInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)HOILiteDefaultMethodsInterface.Member.HOI_GetSubObjectInfo, ref parameters, out reply, _timeout);
 
 					int nResponses = reply.Length;
 
@@ -547,7 +547,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGet, (ushort)IoInterface.Member.GE, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)IoInterface.Member.GE, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -598,7 +598,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)IoInterface.Member.PE, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)IoInterface.Member.PE, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -621,7 +621,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)IoInterface.Member.PU, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)IoInterface.Member.PU, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -644,7 +644,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGet, (ushort)IoInterface.Member.GC, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)IoInterface.Member.GC, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -676,7 +676,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)IoInterface.Member.RC, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)IoInterface.Member.RC, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -701,7 +701,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)IoInterface.Member.WB, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)IoInterface.Member.WB, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -729,7 +729,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)IoInterface.Member.WI, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)IoInterface.Member.WI, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 
@@ -752,7 +752,7 @@ namespace Quasavel.ML600
 						inputParameterArrayList.CopyTo(parameters);
 
 					object[] reply = new object[0];
-					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.kGetSet, (ushort)IoInterface.Member.GB, ref parameters, out reply, _timeout);
+					_connection.SendAndReceive(_address, (byte)IoInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)IoInterface.Member.GB, ref parameters, out reply, _timeout);
 
                     int nResponses = reply.Length;
 

@@ -55,7 +55,7 @@ namespace Quasavel.ML600
                     // the device. The action id and direction must match the device's method
                     // table, or the device answers a different method. This overload takes no
                     // timeout and uses the shared system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)8, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     // The length is stored but never read. Only the element at the last index
@@ -92,7 +92,7 @@ namespace Quasavel.ML600
                     // Action id 9 is shared by both ReadIOBit overloads. They differ only in the
                     // timeout: this one uses the caller's value and the other uses
                     // ML600System._systemTimeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)9, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)9, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -122,7 +122,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // This is the same request as the overload above, but bounded by the shared
                     // system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)9, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)9, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -152,7 +152,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // Interface 1, Get, action id 10. The returned byte is taken as is and not
                     // mapped to any enum in this class.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)10, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)10, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -179,7 +179,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)10, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)10, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -210,7 +210,7 @@ namespace Quasavel.ML600
                     // Action id 11 is a Set with no value read back. Any reply elements are
                     // counted and then ignored, so a failure shows only if SendAndReceive itself
                     // throws.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)11, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)11, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     // The count is assigned but unused. This method returns nothing regardless of
@@ -235,7 +235,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)11, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)11, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -259,7 +259,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // Interface 1, Get, action id 12 reads back the colour byte for the given
                     // side.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)12, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)12, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -286,7 +286,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)12, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)12, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -314,7 +314,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // Action id 13. The version is a single byte taken from the last reply
                     // element.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)13, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)13, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -341,7 +341,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)13, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)13, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -369,7 +369,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // Action id 14. The decoder value is returned raw, taken from the last reply
                     // element.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)14, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)14, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -396,7 +396,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)14, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)14, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -435,7 +435,7 @@ namespace Quasavel.ML600
                     // Interface id 0 selects the default methods that every object answers. Action
                     // id 1 is the object description, and it is reached on the same address as the
                     // IO methods.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)1, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -482,7 +482,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // This is the same default-method request as the timed overload, using the
                     // system timeout.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)1, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -530,7 +530,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // Interface 0, action id 2 is the per-method description from the default
                     // method set.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)2, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -578,7 +578,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)2, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -626,7 +626,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // Interface 0, action id 3 returns the three address parts of one sub-object.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)3, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -666,7 +666,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)3, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -725,7 +725,7 @@ namespace Quasavel.ML600
                     // In this class, interface 1 with Get and action id 1 reads the revision. The
                     // action numbers are local to each object, so id 1 here is not the IO method
                     // set.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)1, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -754,7 +754,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)1, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -783,7 +783,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // Action id 2, Set. The reply is not inspected.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)2, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -806,7 +806,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)2, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -829,7 +829,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // Action id 3, Get. The result must come back as a boxed bool in the last
                     // element.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)3, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -856,7 +856,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)3, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -883,7 +883,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // Action id 4, Set, clears the bit for the given channel. Nothing is read
                     // back.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)4, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)4, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -905,7 +905,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)4, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)4, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -932,7 +932,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // Action id 5, Set, sends one value per call. Longer data needs one call per
                     // element.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)5, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)5, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -956,7 +956,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)5, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)5, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -982,7 +982,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // Action id 6, Get, returns one signed byte.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)6, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)6, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -1012,7 +1012,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // This uses the system timeout for the exchange, while TimoutMs still goes to
                     // the device.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)6, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)6, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -1038,7 +1038,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // Action id 7, Set. Nothing is read back.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)7, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)7, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -1059,7 +1059,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Set, (ushort)7, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)7, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -1090,7 +1090,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // Action id 8, Get, returns three arrays in the reply.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)8, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -1130,7 +1130,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.Get, (ushort)8, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -1172,7 +1172,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // This is the same interface 0, action id 1 object description as in CIo, sent
                     // to this object's own address.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)1, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -1214,7 +1214,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)1, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -1257,7 +1257,7 @@ namespace Quasavel.ML600
                     object[] ret_Parms = new object[0];
                     // Interface 0, action id 2. The reply layout is the same six positions as in
                     // CIo.MethodInfo.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)2, ref hoi_Parameters, out ret_Parms, _timeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref hoi_Parameters, out ret_Parms, _timeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;
@@ -1303,7 +1303,7 @@ namespace Quasavel.ML600
 
                     object[] ret_Parms = new object[0];
                     // This is the same request as the timed overload, using the system timeout.
-                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.Get, (ushort)2, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
+                    _connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref hoi_Parameters, out ret_Parms, ML600System._systemTimeout);
                     // put return values in out variables (temporary return variables might be enlarged to hold all return values)
                     int tmp_Status = 0;
                     tmp_Status = ret_Parms.Length;

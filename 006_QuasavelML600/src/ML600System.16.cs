@@ -64,7 +64,7 @@ namespace Quasavel.ML600
 
 			// The reply is not inspected. A set with no return values yields no result here beyond
 			// whatever SendAndReceive itself throws.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 21, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -94,7 +94,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 22, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -133,7 +133,7 @@ namespace Quasavel.ML600
 
 			// The same request as the overload above, but with ML600System._systemTimeout in place
 			// of a caller-supplied timeout.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 22, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -167,7 +167,7 @@ namespace Quasavel.ML600
 
 			// ID 23 addresses the syringe's volumetric acceleration. The plain acceleration uses
 			// 31/32, so the two setters are not interchangeable.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 23, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -194,7 +194,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 23, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 23, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -222,7 +222,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 24, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -255,7 +255,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 24, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -287,7 +287,7 @@ namespace Quasavel.ML600
 
 			// Cutoff velocity uses IDs 25/26. Each setter's ID is one below its getter's, and both
 			// must move together if renumbered.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 25, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -314,7 +314,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 25, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -342,7 +342,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 26, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -373,7 +373,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 26, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -403,7 +403,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 27, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -430,7 +430,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 27, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -458,7 +458,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 28, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -489,7 +489,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 28, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -521,7 +521,7 @@ namespace Quasavel.ML600
 
 			// The init velocity (29/30) is stored separately from the velocity set through 27/28;
 			// writing one leaves the other unchanged on this side.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 29, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -548,7 +548,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 29, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 29, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -576,7 +576,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 30, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -607,7 +607,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 30, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 30, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -637,7 +637,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 31, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 31, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -664,7 +664,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 31, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 31, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -692,7 +692,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 32, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 32, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -723,7 +723,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 32, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 32, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -775,7 +775,7 @@ namespace Quasavel.ML600
 			// pass 1. Method IDs 1 to 3 appear in both groups, so the ID alone does not identify a
 			// call; it takes this value, the action and the ID together. For example, ObjectInfo
 			// here and SaveConfiguration both send ID 1.
-			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.GetCmd, 1, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 			// Only an empty reply is guarded against. A reply holding one to three values throws
@@ -823,7 +823,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.GetCmd, 1, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -877,7 +877,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.GetCmd, 2, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 			// As in ObjectInfo, only emptiness is checked. A non-empty reply must carry all six
@@ -933,7 +933,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.GetCmd, 2, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -981,7 +981,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.GetCmd, 3, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 			// A non-empty reply must carry three boxed UInt16 values in module, node, object
@@ -1027,7 +1027,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.GetCmd, 3, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -1162,7 +1162,7 @@ namespace Quasavel.ML600
 
 			// Per the summary, this writes all parameters to the instrument's flash. The call
 			// returns once SendAndReceive does, and nothing is read back.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 1, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -1194,7 +1194,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 1, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -1228,7 +1228,7 @@ namespace Quasavel.ML600
 
 			// Per the summary, this reloads all parameters from flash. Values set since the last
 			// save are replaced on the device, and this proxy keeps no copy to restore.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 2, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -1260,7 +1260,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 2, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -1294,7 +1294,7 @@ namespace Quasavel.ML600
 
 			// Invalidation is a set with no arguments and no reply values. IsConfigurationValid
 			// (ID 4) is the way to read the resulting state.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 3, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -1326,7 +1326,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 3, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -1362,7 +1362,7 @@ namespace Quasavel.ML600
 
 			// The last-slot rule applies here as well: an empty reply throws, and the value must
 			// be a boxed Boolean.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 4, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -1399,7 +1399,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 4, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -1438,7 +1438,7 @@ namespace Quasavel.ML600
 			// The valve's acceleration uses IDs 5/6 on the valve configuration address. The
 			// syringe's SetAcceleration uses 31 on another object, so the two overload sets only
 			// share a name.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 5, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -1471,7 +1471,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 5, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}
@@ -1507,7 +1507,7 @@ namespace Quasavel.ML600
 
 			// The getter uses ID 6, one above the setter's 5. The result is taken from the last
 			// reply slot and must be a boxed UInt32.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 6, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -1544,7 +1544,7 @@ namespace Quasavel.ML600
 				p.CopyTo(parameters);
 			object[] returnValues = new object[0];
 
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.GetCmd, 6, ref parameters, out returnValues, ML600System._systemTimeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref parameters, out returnValues, ML600System._systemTimeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 
@@ -1584,7 +1584,7 @@ namespace Quasavel.ML600
 			object[] returnValues = new object[0];
 
 			// The initial position is sent as a set with ID 7, and no reply values are read.
-			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.SetCmd, 7, ref parameters, out returnValues, _timeout);
+			_connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref parameters, out returnValues, _timeout);
 			int lengthOfReturnValues=0;
 			lengthOfReturnValues=returnValues.Length;
 		}

@@ -28,7 +28,7 @@ public partial class CFpgaCpu : IHOILiteCpu.IHOILiteCpu
 	object[] buffer = new Object[0];
 	// Interface 0 with Get action 3 asks for sub-object details; the register, download and
 	// settings calls in this file use interface 1 instead.
-	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 3, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	if (arraysize > 0){
@@ -87,7 +87,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	object[] buffer = new Object[0];
 	// Register reads are sent with the Set action and action id 7, the same action as writes; only
 	// the action id (7, 8 vs 9, 10) separates read from write and width.
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 7, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	// The reply's last element is the result; an empty reply makes GetUpperBound return -1 and the
@@ -112,7 +112,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 7, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);
@@ -133,7 +133,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
 	// Action id 8 selects the 32-bit read; 7 is the 8-bit one.
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 8, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);
@@ -153,7 +153,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 8, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);
@@ -175,7 +175,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
 	// Address is sent first and the value second; the device side reads them in that order.
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 9, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -190,7 +190,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 9, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -207,7 +207,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 10, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -222,7 +222,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 10, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -238,7 +238,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
 	// Takes no arguments; the count returned bounds the entry numbers passed to RegTableEntry.
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 11, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);
@@ -255,7 +255,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 11, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);
@@ -283,7 +283,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 12, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	// Only an empty reply keeps the zero defaults; a non-empty reply with fewer than four elements
@@ -309,7 +309,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 12, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	if (arraysize > 0){
@@ -335,7 +335,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 1, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	// A non-empty reply must carry the size as a boxed int at index 0 and the template as a string
@@ -356,7 +356,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 1, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	if (arraysize > 0){
@@ -379,7 +379,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 2, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -392,7 +392,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 2, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -412,7 +412,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 3, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -426,7 +426,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 3, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -445,7 +445,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 4, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -459,7 +459,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 4, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -478,7 +478,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 5, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	if (arraysize > 0){
@@ -495,7 +495,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 5, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	if (arraysize > 0){
@@ -516,7 +516,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 6, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);
@@ -535,7 +535,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 6, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);
@@ -558,7 +558,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 1, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	// Outputs stay empty or zero only when the reply is empty; each element must match its
@@ -583,7 +583,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 1, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	if (arraysize > 0){
@@ -611,7 +611,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 2, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	// Six elements are expected in a fixed order; the ushort at index 2 and bytes at 0 and 1 must
@@ -641,7 +641,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 2, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	if (arraysize > 0){
@@ -668,7 +668,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 3, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	if (arraysize > 0){
@@ -690,7 +690,7 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 3, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	if (arraysize > 0){
@@ -745,7 +745,7 @@ public partial class CML600Remoting : IRemoting2.IRemoting2
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 20, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -758,7 +758,7 @@ public partial class CML600Remoting : IRemoting2.IRemoting2
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 20, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 20, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -776,7 +776,7 @@ public partial class CML600Remoting : IRemoting2.IRemoting2
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 21, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -789,7 +789,7 @@ public partial class CML600Remoting : IRemoting2.IRemoting2
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 21, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 21, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -807,7 +807,7 @@ public partial class CML600Remoting : IRemoting2.IRemoting2
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 22, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 22, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -820,7 +820,7 @@ public partial class CML600Remoting : IRemoting2.IRemoting2
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 22, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 22, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	}
@@ -835,7 +835,7 @@ public partial class CML600Remoting : IRemoting2.IRemoting2
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 23, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 23, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);
@@ -853,7 +853,7 @@ public partial class CML600Remoting : IRemoting2.IRemoting2
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 23, ref inputArray, out buffer, ML600System._systemTimeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 23, ref inputArray, out buffer, ML600System._systemTimeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);
@@ -872,7 +872,7 @@ public partial class CML600Remoting : IRemoting2.IRemoting2
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 24, ref inputArray, out buffer, _timeout);
+	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;
 	arraysize = buffer.GetUpperBound(0);

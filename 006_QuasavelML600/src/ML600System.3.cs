@@ -1,14 +1,11 @@
 using System;
 using System.Runtime;
 using Quasavel.Components;
-using Quasavel.Helpers;
-using Quasavel.Interop;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.Protocols;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using System.Runtime.InteropServices;
 using System.Collections;
-using Quasavel.Remoting;
 
 namespace Quasavel.ML600
 {
@@ -57,7 +54,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						0, 
-						HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						2, 
 						ref inp____, 
 						out ret____, 
@@ -105,7 +102,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						0, 
-						HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						2, 
 						ref inp____, 
 						out ret____, 
@@ -147,7 +144,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						0, 
-						HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						3, 
 						ref inp____, 
 						out ret____, 
@@ -183,7 +180,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						0, 
-						HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						3, 
 						ref inp____, 
 						out ret____, 
@@ -252,7 +249,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						1, 
 						ref inp____, 
 						out ret____, 
@@ -275,7 +272,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						1, 
 						ref inp____, 
 						out ret____, 
@@ -319,7 +316,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						2, 
 						ref inp____, 
 						out ret____, 
@@ -356,7 +353,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						2, 
 						ref inp____, 
 						out ret____, 
@@ -380,7 +377,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						3, 
 						ref inp____, 
 						out ret____, 
@@ -408,7 +405,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Get, 
+						HoiPacket2Constants.Hoi2Action.StatusRequest, 
 						3, 
 						ref inp____, 
 						out ret____, 
@@ -442,7 +439,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						4, 
 						ref inp____, 
 						out ret____, 
@@ -471,7 +468,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						4, 
 						ref inp____, 
 						out ret____, 
@@ -507,7 +504,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						5, 
 						ref inp____, 
 						out ret____, 
@@ -540,7 +537,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						5, 
 						ref inp____, 
 						out ret____, 
@@ -572,7 +569,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						6, 
 						ref inp____, 
 						out ret____, 
@@ -601,7 +598,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						6, 
 						ref inp____, 
 						out ret____, 
@@ -637,7 +634,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						7, 
 						ref inp____, 
 						out ret____, 
@@ -670,7 +667,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						7, 
 						ref inp____, 
 						out ret____, 
@@ -693,7 +690,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						8, 
 						ref inp____, 
 						out ret____, 
@@ -714,7 +711,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						8, 
 						ref inp____, 
 						out ret____, 
@@ -736,7 +733,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						9, 
 						ref inp____, 
 						out ret____, 
@@ -757,7 +754,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						9, 
 						ref inp____, 
 						out ret____, 
@@ -781,7 +778,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						10, 
 						ref inp____, 
 						out ret____, 
@@ -802,7 +799,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						10, 
 						ref inp____, 
 						out ret____, 
@@ -826,7 +823,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						11, 
 						ref inp____, 
 						out ret____, 
@@ -847,7 +844,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						11, 
 						ref inp____, 
 						out ret____, 
@@ -869,7 +866,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						12, 
 						ref inp____, 
 						out ret____, 
@@ -890,7 +887,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						12, 
 						ref inp____, 
 						out ret____, 
@@ -912,7 +909,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						13, 
 						ref inp____, 
 						out ret____, 
@@ -933,7 +930,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						13, 
 						ref inp____, 
 						out ret____, 
@@ -955,7 +952,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						14, 
 						ref inp____, 
 						out ret____, 
@@ -976,7 +973,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						14, 
 						ref inp____, 
 						out ret____, 
@@ -1016,7 +1013,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						15, 
 						ref inp____, 
 						out ret____, 
@@ -1053,7 +1050,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						15, 
 						ref inp____, 
 						out ret____, 
@@ -1085,7 +1082,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						16, 
 						ref inp____, 
 						out ret____, 
@@ -1114,7 +1111,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						16, 
 						ref inp____, 
 						out ret____, 
@@ -1150,7 +1147,7 @@ namespace Quasavel.ML600
 					_connection.SendAndReceive(
 						_address, 
 						1, 
-						HoiPacket2Constants.Hoi2Action.Execute, 
+						HoiPacket2Constants.Hoi2Action.CommandRequest, 
 						17, 
 						ref inp____, 
 						out ret____, 

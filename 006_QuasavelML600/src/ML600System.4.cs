@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using System.Collections;
 using Quasavel.Components.TransportLayer;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-using Quasavel.Components.Base.ComLink;
-using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.AMLTarget;
 using Quasavel.Components.TransportLayer.Protocols;
 
 namespace Quasavel.ML600
@@ -64,7 +62,7 @@ namespace Quasavel.ML600
 
               // The interface, action kind and action id together select the device operation.
               // Changing 17 sends a different command with the same payload.
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 17, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 17, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -103,7 +101,7 @@ namespace Quasavel.ML600
 
               // Same command id as the default-timeout overload. Only the timeout differs, so both
               // overloads must be changed together.
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 18, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 18, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -133,7 +131,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 18, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 18, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -174,7 +172,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 19, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 19, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -205,7 +203,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 19, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 19, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -233,7 +231,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 20, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 20, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -254,7 +252,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 20, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 20, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -295,7 +293,7 @@ namespace Quasavel.ML600
 
               // CORE_OBJECT_AUTOMATION with Get, rather than OBJECT with Command, sends this to
               // the introspection interface and not to the pump operations.
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.Get), 1, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.StatusRequest), 1, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -337,7 +335,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.Get), 1, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.StatusRequest), 1, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
               // As in the timeout overload, a non-empty reply must hold all four values in the
@@ -390,7 +388,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.Get), 2, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.StatusRequest), 2, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -439,7 +437,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.Get), 2, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.StatusRequest), 2, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -489,7 +487,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.Get), 3, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.StatusRequest), 3, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -525,7 +523,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.Get), 3, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.CORE_OBJECT_AUTOMATION, (HoiPacket2Constants.Hoi2Action.StatusRequest), 3, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -668,7 +666,7 @@ namespace Quasavel.ML600
               Object[] retArgs = new Object[0];
 
               // Sends an empty payload. The device applies its own initialization defaults.
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 1, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 1, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -685,7 +683,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 1, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 1, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -722,7 +720,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 2, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 2, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -749,7 +747,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 2, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 2, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -776,7 +774,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Get), 3, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.StatusRequest), 3, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -801,7 +799,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Get), 3, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.StatusRequest), 3, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -837,7 +835,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 4, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 4, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -860,7 +858,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 4, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 4, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -890,7 +888,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 5, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 5, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -913,7 +911,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 5, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 5, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -944,7 +942,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 6, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 6, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -967,7 +965,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 6, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 6, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -994,7 +992,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 7, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 7, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1011,7 +1009,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 7, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 7, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1042,7 +1040,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 8, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 8, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1065,7 +1063,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 8, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 8, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1091,7 +1089,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 9, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 9, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1108,7 +1106,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 9, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 9, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1135,7 +1133,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 10, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 10, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1152,7 +1150,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 10, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 10, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1179,7 +1177,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 11, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 11, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1196,7 +1194,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 11, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 11, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1219,7 +1217,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 12, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 12, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1236,7 +1234,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 12, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 12, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1259,7 +1257,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 13, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 13, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1276,7 +1274,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 13, ref content, out retArgs, _systemTimeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 13, ref content, out retArgs, _systemTimeout);
               Int32 retCount;
               retCount = retArgs.Length;
 
@@ -1303,7 +1301,7 @@ namespace Quasavel.ML600
 
               Object[] retArgs = new Object[0];
 
-              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.Command), 14, ref content, out retArgs, _timeout);
+              this._connection.SendAndReceive(this._address, (byte)HarpInterfaceIds.OBJECT, (HoiPacket2Constants.Hoi2Action.CommandRequest), 14, ref content, out retArgs, _timeout);
               Int32 retCount;
               retCount = retArgs.Length;
 

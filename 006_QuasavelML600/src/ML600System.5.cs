@@ -75,7 +75,7 @@ namespace Quasavel.ML600
 
           // Interface 1, Execute, action 14 on the pump address. The syringe's Empty also uses
           // action 14, but on the syringe's own address, so the two do not clash.
-          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 14, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 14, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
           int iOutCnt = 0;
           // The reply length is read but not used; an error reported by the device is left to
@@ -138,7 +138,7 @@ namespace Quasavel.ML600
 
           // Interface 1, Execute, action 15, using the caller's timeout instead of the system
           // default.
-          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 15, ref ObjectInputs, out ObjectOutputs, _timeout);
+          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 15, ref ObjectInputs, out ObjectOutputs, _timeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -167,7 +167,7 @@ namespace Quasavel.ML600
 
           // The request must match the overload with a timeout (action 15 and the same input
           // order) or the two will drift apart.
-          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 15, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 15, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -209,7 +209,7 @@ namespace Quasavel.ML600
           object[] ObjectOutputs = new object[0];
 
           // Action 16 is aspirating through a named port.
-          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 16, ref ObjectInputs, out ObjectOutputs, _timeout);
+          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 16, ref ObjectInputs, out ObjectOutputs, _timeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -234,7 +234,7 @@ namespace Quasavel.ML600
 
           object[] ObjectOutputs = new object[0];
 
-          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 16, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 16, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -274,7 +274,7 @@ namespace Quasavel.ML600
           object[] ObjectOutputs = new object[0];
 
           // Action 17 is dispensing through a named port.
-          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 17, ref ObjectInputs, out ObjectOutputs, _timeout);
+          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 17, ref ObjectInputs, out ObjectOutputs, _timeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -298,7 +298,7 @@ namespace Quasavel.ML600
 
           object[] ObjectOutputs = new object[0];
 
-          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 17, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 17, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -340,7 +340,7 @@ namespace Quasavel.ML600
           object[] ObjectOutputs = new object[0];
 
           // Action 18 is an absolute move with a port.
-          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 18, ref ObjectInputs, out ObjectOutputs, _timeout);
+          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 18, ref ObjectInputs, out ObjectOutputs, _timeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -364,7 +364,7 @@ namespace Quasavel.ML600
 
           object[] ObjectOutputs = new object[0];
 
-          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 18, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+          _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 18, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -410,7 +410,7 @@ namespace Quasavel.ML600
 
           // Object-information queries go to interface 0 with a Get action; the control methods in
           // this class use interface 1 with Execute.
-          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.Get, 1, ref ObjectInputs, out ObjectOutputs, _timeout);
+          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.StatusRequest, 1, ref ObjectInputs, out ObjectOutputs, _timeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -445,7 +445,7 @@ namespace Quasavel.ML600
 
           object[] ObjectOutputs = new object[0];
 
-          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.Get, 1, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.StatusRequest, 1, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -510,7 +510,7 @@ namespace Quasavel.ML600
 
           // Interface 0, Get, action 2 is the method-information query; the requested method id is
           // the only input.
-          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.Get, 2, ref ObjectInputs, out ObjectOutputs, _timeout);
+          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.StatusRequest, 2, ref ObjectInputs, out ObjectOutputs, _timeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -548,7 +548,7 @@ namespace Quasavel.ML600
 
           object[] ObjectOutputs = new object[0];
 
-          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.Get, 2, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.StatusRequest, 2, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -602,7 +602,7 @@ namespace Quasavel.ML600
           object[] ObjectOutputs = new object[0];
 
           // Interface 0, Get, action 3 is the subobject-information query.
-          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.Get, 3, ref ObjectInputs, out ObjectOutputs, _timeout);
+          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.StatusRequest, 3, ref ObjectInputs, out ObjectOutputs, _timeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -633,7 +633,7 @@ namespace Quasavel.ML600
 
           object[] ObjectOutputs = new object[0];
 
-          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.Get, 3, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+          _connection.SendAndReceive(_address, (byte)0, Hoi2Action.StatusRequest, 3, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
           int iOutCnt = 0;
           iOutCnt = ObjectOutputs.Length;
@@ -761,7 +761,7 @@ namespace Quasavel.ML600
 
             // Action 1 loads the configuration last stored in RAM. The device reports an error if
             // none is valid, for example after a power cycle.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 1, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 1, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -782,7 +782,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 1, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 1, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -832,7 +832,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 2 initialises without a prior configuration.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 2, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 2, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -858,7 +858,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 2, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 2, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -888,7 +888,7 @@ namespace Quasavel.ML600
 
             // This is a Get on interface 1, action 3; it is the only syringe query that returns a
             // value.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Get, 3, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.StatusRequest, 3, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -916,7 +916,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Get, 3, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.StatusRequest, 3, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -965,7 +965,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 4 dispenses by volume.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 4, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 4, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -988,7 +988,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 4, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 4, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1039,7 +1039,7 @@ namespace Quasavel.ML600
 
             // Action 5 aspirates by volume. With a resolution of 70 nl per step, 1 µl is about 14
             // steps.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 5, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 5, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1062,7 +1062,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 5, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 5, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1103,7 +1103,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 6 dispenses a percentage.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 6, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 6, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1126,7 +1126,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 6, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 6, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1165,7 +1165,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 7 aspirates a percentage.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 7, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 7, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1188,7 +1188,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 7, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 7, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1227,7 +1227,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 8 dispenses by steps; the documented range is 0 to 30000.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 8, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 8, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1250,7 +1250,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 8, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 8, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1289,7 +1289,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 9 aspirates by steps.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 9, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 9, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1312,7 +1312,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 9, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 9, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1353,7 +1353,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 10 is an absolute move by volume.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 10, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 10, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1376,7 +1376,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 10, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 10, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1415,7 +1415,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 11 is an absolute move by percentage; the documented maximum is 100.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 11, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 11, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1438,7 +1438,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 11, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 11, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1477,7 +1477,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 12 is an absolute move to a step.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 12, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 12, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1500,7 +1500,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 12, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 12, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1534,7 +1534,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 13 aspirates to the maximum volume and takes no inputs.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 13, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 13, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1556,7 +1556,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 13, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 13, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1590,7 +1590,7 @@ namespace Quasavel.ML600
             object[] ObjectOutputs = new object[0];
 
             // Action 14 on the syringe address empties the syringe completely.
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 14, ref ObjectInputs, out ObjectOutputs, _timeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 14, ref ObjectInputs, out ObjectOutputs, _timeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;
@@ -1611,7 +1611,7 @@ namespace Quasavel.ML600
 
             object[] ObjectOutputs = new object[0];
 
-            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.Execute, 14, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
+            _connection.SendAndReceive(_address, (byte)1, Hoi2Action.CommandRequest, 14, ref ObjectInputs, out ObjectOutputs, ML600System._systemTimeout);
 
             int iOutCnt = 0;
             iOutCnt = ObjectOutputs.Length;

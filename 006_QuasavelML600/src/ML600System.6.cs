@@ -67,7 +67,7 @@ namespace Quasavel.ML600
                         // it. returnArray is an out argument, so the callee must assign it before
                         // returning normally. Any exception from the call propagates to the
                         // caller.
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 15, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -87,7 +87,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 15, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -108,7 +108,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 16, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -125,7 +125,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 16, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 16, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -148,7 +148,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 17, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -166,7 +166,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 17, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -185,7 +185,7 @@ namespace Quasavel.ML600
 
                         // In this class, reads use Get and commands that change state or act use
                         // Invoke. Number 18 is only ever paired with Get here.
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 18, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -212,7 +212,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 18, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -236,7 +236,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 19, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -257,7 +257,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 19, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 19, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -278,7 +278,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 20, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -300,7 +300,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 20, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 20, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -323,7 +323,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 21, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 21, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -345,7 +345,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 21, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 21, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -367,7 +367,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 22, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -386,7 +386,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 22, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 22, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -408,7 +408,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 23, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 23, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -427,7 +427,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 23, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 23, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -449,7 +449,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 24, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -468,7 +468,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 24, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -493,7 +493,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 25, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -511,7 +511,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 25, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -531,7 +531,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 26, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -550,7 +550,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 26, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -575,7 +575,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 27, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -593,7 +593,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 27, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -610,7 +610,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 28, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -629,7 +629,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 28, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 28, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -652,7 +652,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 29, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 29, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -671,7 +671,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 29, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 29, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -695,7 +695,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 30, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 30, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -713,7 +713,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 30, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 30, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -734,7 +734,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 31, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 31, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -753,7 +753,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 31, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 31, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -778,7 +778,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 32, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 32, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -796,7 +796,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 32, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 32, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -813,7 +813,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 33, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -832,7 +832,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 33, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 33, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -855,7 +855,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 34, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 34, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -874,7 +874,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 34, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 34, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -898,7 +898,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 35, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 35, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -916,7 +916,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 35, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 35, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -936,7 +936,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 36, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -955,7 +955,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 36, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 36, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -979,7 +979,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 37, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 37, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -997,7 +997,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 37, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 37, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -1017,7 +1017,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 38, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 38, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -1036,7 +1036,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Get, 38, ref argArray, out returnArray, _systemTimeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 38, ref argArray, out returnArray, _systemTimeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;
@@ -1060,7 +1060,7 @@ namespace Quasavel.ML600
 						}
                         Object[] returnArray = new Object[0];
 
-                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.Invoke, 39, ref argArray, out returnArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 39, ref argArray, out returnArray, _timeout);
 
 						int returnSize = 0;
 						returnSize = returnArray.Length;

@@ -39,7 +39,7 @@ public partial class ML600System
 					// This overload always waits ML600System._systemTimeout. That is a shared
 					// static read at each call, so changing it changes the wait of every overload
 					// without a timeout parameter.
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.SetProperty,0x27,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x27,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -59,7 +59,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x28,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x28,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -87,7 +87,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x28,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x28,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -111,7 +111,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.SetProperty,0x29,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x29,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -128,7 +128,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.SetProperty,0x29,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x29,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -147,7 +147,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x2A,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2A,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -169,7 +169,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x2A,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2A,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -192,7 +192,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.SetProperty,0x2B,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x2B,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -212,7 +212,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.SetProperty,0x2B,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x2B,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -232,7 +232,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x2C,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2C,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -251,7 +251,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x2C,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2C,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -274,7 +274,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.SetProperty,0x2D,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x2D,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -294,7 +294,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.SetProperty,0x2D,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x2D,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -313,7 +313,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x2E,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2E,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -331,7 +331,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x2E,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2E,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -353,7 +353,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x2F,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2F,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -374,7 +374,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x2F,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2F,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					
@@ -401,7 +401,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x30,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x30,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					// Only emptiness is checked. A one-element reply passes this test, and the
@@ -434,7 +434,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x30,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x30,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -462,7 +462,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x31,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x31,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -491,7 +491,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x31,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x31,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -519,7 +519,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x32,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x32,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -546,7 +546,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x32,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x32,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -573,7 +573,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x33,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x33,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -600,7 +600,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x33,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x33,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -628,7 +628,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x34,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x34,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -655,7 +655,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x34,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x34,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -682,7 +682,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x35,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x35,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -709,7 +709,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x35,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x35,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -736,7 +736,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x36,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x36,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -763,7 +763,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x36,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x36,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -790,7 +790,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x37,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x37,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -817,7 +817,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x37,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x37,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -844,7 +844,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x38,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x38,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -871,7 +871,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x38,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x38,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -898,7 +898,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x39,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x39,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -925,7 +925,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x39,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x39,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -952,7 +952,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x3A,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3A,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -979,7 +979,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x3A,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3A,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -1006,7 +1006,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x3B,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3B,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -1033,7 +1033,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x3B,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3B,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -1061,7 +1061,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x3C,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3C,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -1088,7 +1088,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x3C,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3C,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)
@@ -1116,7 +1116,7 @@ public partial class ML600System
 						pSend.CopyTo(pSendArguments);
 
 					object[] objArray1 = new object[]{};
-					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.GetProperty,0x3D,ref pSendArguments, out objArray1 , _timeout);
+					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3D,ref pSendArguments, out objArray1 , _timeout);
 					int tempVar5 = 0;
 					tempVar5 = objArray1.Length;
 					if(tempVar5 > 0)

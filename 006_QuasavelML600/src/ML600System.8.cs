@@ -32,7 +32,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 61, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 61, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         // Only emptiness is checked. A one-element reply throws
@@ -62,7 +62,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 62, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 62, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         // An empty reply returns Min and Max as 0, the same as a device reporting
@@ -89,7 +89,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 62, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 62, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         if (nItems > 0) {
@@ -115,7 +115,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 63, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 63, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -140,7 +140,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 63, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 63, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -161,7 +161,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 64, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 64, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -182,7 +182,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 64, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 64, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -203,7 +203,7 @@ namespace Quasavel.ML600 {
                         Object [] ReturnParameterArray = new Object[0];
                         // The configuration calls use consecutive ids: 65 save, 66 load, 67
                         // factory default, 68 erase.
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 65, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 65, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -218,7 +218,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 65, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 65, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -233,7 +233,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 66, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 66, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -247,7 +247,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 66, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 66, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -262,7 +262,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 67, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 67, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -277,7 +277,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 67, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 67, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -292,7 +292,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 68, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 68, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -306,7 +306,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 68, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 68, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -336,7 +336,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 69, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 69, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -357,7 +357,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 69, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 69, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -377,7 +377,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 70, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 70, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -393,7 +393,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 70, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 70, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -408,7 +408,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 71, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 71, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -426,7 +426,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 71, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 71, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -448,7 +448,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 72, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 72, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         // An empty reply returns 0 for both bounds, and a single-element reply
@@ -473,7 +473,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 72, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 72, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         if (nItems > 0) {
@@ -495,7 +495,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 73, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 73, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -512,7 +512,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 73, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 73, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -527,7 +527,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 74, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 74, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -545,7 +545,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 74, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 74, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -567,7 +567,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 75, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 75, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         if (nItems > 0) {
@@ -590,7 +590,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 75, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 75, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         if (nItems > 0) {
@@ -611,7 +611,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 76, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 76, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -628,7 +628,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 76, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 76, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -643,7 +643,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 77, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 77, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -661,7 +661,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 77, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 77, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -681,7 +681,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 78, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 78, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -698,7 +698,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionCallFunction, 78, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 78, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                     }
@@ -713,7 +713,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 79, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 79, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -731,7 +731,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 79, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 79, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         uint index = 0;
                         nItems = ReturnParameterArray.Length;
@@ -753,7 +753,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 80, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 80, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         if (nItems > 0) {
@@ -776,7 +776,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 1, Hoi2Action.ActionGetProperty, 80, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 80, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         if (nItems > 0) {
@@ -806,7 +806,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 0, Hoi2Action.ActionGetProperty, 1, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 0, Hoi2Action.StatusRequest, 1, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         // A reply with one to three elements throws IndexOutOfRangeException
@@ -843,7 +843,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 0, Hoi2Action.ActionGetProperty, 1, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 0, Hoi2Action.StatusRequest, 1, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         if (nItems > 0) {
@@ -880,7 +880,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 0, Hoi2Action.ActionGetProperty, 2, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 0, Hoi2Action.StatusRequest, 2, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         // Any reply shorter than six elements throws at the first missing index,
@@ -921,7 +921,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 0, Hoi2Action.ActionGetProperty, 2, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
+                        _connection.SendAndReceive(_address, 0, Hoi2Action.StatusRequest, 2, ref ParameterArray, out ReturnParameterArray, ML600System._systemTimeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         if (nItems > 0) {
@@ -954,7 +954,7 @@ namespace Quasavel.ML600 {
                         if (Count > 0)
                             arrList.CopyTo(ParameterArray);
                         Object [] ReturnParameterArray = new Object[0];
-                        _connection.SendAndReceive(_address, 0, Hoi2Action.ActionGetProperty, 3, ref ParameterArray, out ReturnParameterArray, _timeout);
+                        _connection.SendAndReceive(_address, 0, Hoi2Action.StatusRequest, 3, ref ParameterArray, out ReturnParameterArray, _timeout);
                         int nItems = 0;
                         nItems = ReturnParameterArray.Length;
                         // An empty reply leaves all three ids at 0. A reply of one or two elements

@@ -4,13 +4,11 @@ namespace Quasavel.ML600
     using System.Collections;
     using System.Runtime.InteropServices;
     using Quasavel.Components.TransportLayer.Protocols;
-    using Quasavel.Components.TransportLayer.Messages;
     using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
     using Quasavel.ML600.IML600Root;
     using Quasavel.ML600.IPump;
     using Quasavel.ML600.ISyringe;
     using Quasavel.ML600.IAxis;
-    using Quasavel.ML600.IModuleIO;
     using Quasavel.ML600.IHOILiteDefaultMethods;
 
     public partial class ML600System
@@ -45,7 +43,7 @@ namespace Quasavel.ML600
 									// GET request with method number 3 on this syringe's address,
 									// using the shared system timeout because this method takes no
 									// timeout parameter.
-									_connection.SendAndReceive(_address,0,HoiPacket2Constants.Hoi2Action.GET,3,ref args2,out returnValue,ML600System._systemTimeout);
+									_connection.SendAndReceive(_address,0,HoiPacket2Constants.Hoi2Action.StatusRequest,3,ref args2,out returnValue,ML600System._systemTimeout);
 									int returnValueLength=0;
 										returnValueLength=returnValue.Length;
 									// The three IDs are read only when the reply is non-empty, and
@@ -137,7 +135,7 @@ namespace Quasavel.ML600
 											// here EXEC with method number 1. These numbers have
 											// to match the device's method table, because renaming
 											// a C# method does not change what is sent.
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,1,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,1,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												// This reads the length of the reply, which also
 												// throws if the link left returnValue null. The
@@ -156,7 +154,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,1,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,1,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//Initialize
@@ -191,7 +189,7 @@ namespace Quasavel.ML600
 											// relative move uses method number 3 with the same
 											// argument layout. Swapping the two numbers would turn
 											// a relative offset into a target position.
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,2,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,2,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//MoveAbs
@@ -216,7 +214,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,2,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,2,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//MoveAbs
@@ -246,7 +244,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,3,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,3,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//MoveRel
@@ -271,7 +269,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,3,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,3,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//MoveRel
@@ -287,7 +285,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,4,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,4,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						// The result is taken from the last element of the reply, not the first.
@@ -310,7 +308,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,4,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,4,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -335,7 +333,7 @@ namespace Quasavel.ML600
 											// Step position is written with EXEC method number 5
 											// but read with GET method number 4. Getter and setter
 											// numbers in this class are not paired.
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,5,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,5,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//SetStepPosition
@@ -354,7 +352,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,5,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,5,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//SetStepPosition
@@ -370,7 +368,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,6,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,6,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -388,7 +386,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,6,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,6,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -406,7 +404,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,7,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,7,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//ResetEncoderPosition
@@ -422,7 +420,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,7,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,7,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//ResetEncoderPosition
@@ -446,7 +444,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,8,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,8,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -467,7 +465,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,8,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,8,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -500,7 +498,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,9,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,9,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//SeekHome
@@ -525,7 +523,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,9,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,9,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//SeekHome
@@ -541,7 +539,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,10,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,10,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -561,7 +559,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,10,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,10,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -584,7 +582,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,11,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,11,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//StopHard
@@ -600,7 +598,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,11,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,11,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//StopHard
@@ -616,7 +614,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,12,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,12,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//StopSoft
@@ -632,7 +630,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,12,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,12,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//StopSoft
@@ -652,7 +650,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,13,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,13,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//EnableStallDetection
@@ -671,7 +669,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,13,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,13,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//EnableStallDetection
@@ -687,7 +685,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,14,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,14,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -705,7 +703,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,14,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,14,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -731,7 +729,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,15,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,15,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//SetStallThreshold
@@ -750,7 +748,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,15,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,15,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//SetStallThreshold
@@ -766,7 +764,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,16,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,16,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -786,7 +784,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,16,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,16,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -804,7 +802,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,17,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,17,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -822,7 +820,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,17,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,17,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -840,7 +838,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,18,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,18,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//ResetStallCount
@@ -856,7 +854,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,18,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,18,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//ResetStallCount
@@ -880,7 +878,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,19,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,19,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//SetDriveCurrentPercent
@@ -899,7 +897,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,19,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,19,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//SetDriveCurrentPercent
@@ -915,7 +913,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,20,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,20,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -933,7 +931,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,20,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,20,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -955,7 +953,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,21,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,21,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//EnableStepperMotor
@@ -974,7 +972,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,21,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,21,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//EnableStepperMotor
@@ -990,7 +988,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,22,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,22,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -1008,7 +1006,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.GET,22,ref args2,out returnValue,ML600System._systemTimeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.StatusRequest,22,ref args2,out returnValue,ML600System._systemTimeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						int returnValueSize=returnValue.GetUpperBound(0);
@@ -1039,7 +1037,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.EXEC,23,ref args2,out returnValue,_timeout);
+											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,23,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
 												returnValueLength=returnValue.Length;
 						}//FullStepAlign

@@ -32,7 +32,7 @@ namespace Quasavel.ML600
           object[] outputARG = new object[0];
           // Interface 0x01 with action id 5 asks for the firmware version. The same id is used by
           // the FPGA proxy, so the id is tied to the interface and not to the class.
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 5, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           // Only the first reply element is read. Any further elements are ignored.
           if (numberOfOutputARG > 0)
@@ -54,7 +54,7 @@ namespace Quasavel.ML600
           object[] outputARG = new object[0];
           // The same request as the overload above, but it uses the system-wide default timeout
           // instead of a value given by the caller.
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 5, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -76,7 +76,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 6, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           // GetUpperBound(0) is the index of the last reply element, so the result is taken from
           // the end of the reply, not from index 0. For a reply {x, true} this reads index 1. An
@@ -96,7 +96,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 6, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           // The value is read from the last reply element, as in the overload that takes a
           // timeout. The variable that held the input count is reused here as that index.
@@ -123,7 +123,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 1, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           // The guard checks only that the reply is not empty. Once it passes, all four positions
           // are read, so the reply must then hold at least four elements in this order.
@@ -153,7 +153,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 1, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -188,7 +188,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 2, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           // After the non-empty check, six elements are read in a fixed order. The byte and ushort
           // fields must arrive boxed as Byte and UInt16.
@@ -220,7 +220,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 2, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -252,7 +252,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 3, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           // When the reply is not empty, its first three elements must all be boxed UInt16 values.
           if (numberOfOutputARG > 0)
@@ -277,7 +277,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 3, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -352,7 +352,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 7, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           // The byte is taken from the last reply element. An empty reply makes this index -1.
           numberOfInputParameters = outputARG.GetUpperBound(0);
@@ -371,7 +371,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 7, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           numberOfInputParameters = outputARG.GetUpperBound(0);
           return (System.Byte)outputARG[numberOfInputParameters];
@@ -387,7 +387,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 8, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           numberOfInputParameters = outputARG.GetUpperBound(0);
           // The reply element must be a boxed UInt32.
@@ -404,7 +404,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 8, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           numberOfInputParameters = outputARG.GetUpperBound(0);
           return (System.UInt32)outputARG[numberOfInputParameters];
@@ -425,7 +425,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 9, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inputARG, out outputARG, _timeout);
           // A write returns no data. Any reply elements are not read.
           int numberOfOutputARG = outputARG.Length;
           return;
@@ -442,7 +442,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 9, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 9, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           return;
         }
@@ -462,7 +462,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 10, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           return;
         }
@@ -478,7 +478,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 10, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 10, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           return;
         }
@@ -496,7 +496,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 11, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           numberOfInputParameters = outputARG.GetUpperBound(0);
           return (System.UInt32)outputARG[numberOfInputParameters];
@@ -511,7 +511,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 11, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 11, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           numberOfInputParameters = outputARG.GetUpperBound(0);
           return (System.UInt32)outputARG[numberOfInputParameters];
@@ -535,7 +535,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 12, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           // After the non-empty check, four elements are read. The first three must be boxed
           // UInt16 values and the fourth a boxed UInt32.
@@ -563,7 +563,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 12, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -595,7 +595,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 1, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -618,7 +618,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 1, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -641,7 +641,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 2, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           return;
         }
@@ -655,7 +655,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 2, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           return;
         }
@@ -674,7 +674,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 3, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           return;
         }
@@ -689,7 +689,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 3, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           return;
         }
@@ -708,7 +708,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 4, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           return;
         }
@@ -723,7 +723,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HgetSet, 4, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 4, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           return;
         }
@@ -744,7 +744,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 5, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -763,7 +763,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 5, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -781,7 +781,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 6, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           numberOfInputParameters = outputARG.GetUpperBound(0);
           // As on the main CPU, the value is read from the last reply element. The reply must hold
@@ -798,7 +798,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 6, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x01, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           numberOfInputParameters = outputARG.GetUpperBound(0);
           return (System.Boolean)outputARG[numberOfInputParameters];
@@ -819,7 +819,7 @@ namespace Quasavel.ML600
           object[] outputARG = new object[0];
           // Metadata again uses interface 0x00 and action id 1. The reply layout is name, version,
           // method count as UInt32, and sub-object count as UInt16.
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 1, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -844,7 +844,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 1, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -872,7 +872,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 2, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           // A non-empty reply must then carry all six fields in order, or the indexer throws.
           if (numberOfOutputARG > 0)
@@ -903,7 +903,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 2, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref inputARG, out outputARG, Quasavel.ML600.ML600System._systemTimeout);
           int numberOfOutputARG = outputARG.Length;
           if (numberOfOutputARG > 0)
           {
@@ -934,7 +934,7 @@ namespace Quasavel.ML600
             inputParameters.CopyTo(inputARG);
           }
           object[] outputARG = new object[0];
-          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.HexecObject, 3, ref inputARG, out outputARG, _timeout);
+          this._connection.SendAndReceive(this._address, 0x00, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref inputARG, out outputARG, _timeout);
           int numberOfOutputARG = outputARG.Length;
           // Once the reply is not empty, three UInt16 elements are required.
           if (numberOfOutputARG > 0)

@@ -371,7 +371,7 @@ namespace Quasavel.ML600
 		[
  ClassInterface(ClassInterfaceType.AutoDispatch)
  ]
- public partial class CML600Root : IML600Root, IHOILiteDefaultMethods
+ public partial class CML600Root : IML600Root.IML600Root, IHOILiteDefaultMethods.IHOILiteDefaultMethods
 		{
 			private ComLink _connection;
 			private ObjectAddress _address;

@@ -47,7 +47,7 @@ namespace Quasavel.ML600
 					// Method number 24 is the TCP port getter; the matching setter uses 25. Get
 					// and Set calls share one numbering, so each number names one operation, not
 					// one property.
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 24, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 24, ref callData, out returnData, _systemTimeout);
 					System.UInt16 returnValue;
 					int returnDataLength = 0;
 
@@ -88,7 +88,7 @@ namespace Quasavel.ML600
 					// Set calls send their arguments in callData in declared order and read
 					// nothing back. Any reply content is counted but not used, so success is only
 					// what SendAndReceive itself reports.
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 25, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -110,7 +110,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 25, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 25, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -131,7 +131,7 @@ namespace Quasavel.ML600
 					Object[] returnData = new Object[0];
 					// The UDP port uses method numbers 26 for Get and 27 for Set, next to the TCP
 					// pair 24 and 25.
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 26, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref callData, out returnData, _timeout);
 					System.UInt16 returnValue;
 					int returnDataLength = 0;
 
@@ -159,7 +159,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 26, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 26, ref callData, out returnData, _systemTimeout);
 					System.UInt16 returnValue;
 					int returnDataLength = 0;
 
@@ -191,7 +191,7 @@ namespace Quasavel.ML600
 					Object[] returnData = new Object[0];
 					// The port travels boxed as UInt16, so the receiving side sees the unsigned
 					// 16-bit type, range 0 to 65535.
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 27, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -213,7 +213,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 27, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 27, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -239,7 +239,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 1, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -261,7 +261,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 1, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -280,7 +280,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 2, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref callData, out returnData, _timeout);
 					System.Boolean returnValue;
 					int returnDataLength = 0;
 
@@ -308,7 +308,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 2, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref callData, out returnData, _systemTimeout);
 					System.Boolean returnValue;
 					int returnDataLength = 0;
 
@@ -342,7 +342,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 3, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -364,7 +364,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 3, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -383,7 +383,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 4, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref callData, out returnData, _timeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -411,7 +411,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 4, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref callData, out returnData, _systemTimeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -442,7 +442,7 @@ namespace Quasavel.ML600
 
 					Object[] returnData = new Object[0];
 					// Get with method 5, separate from the configured host name at method 4.
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 5, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref callData, out returnData, _timeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -468,7 +468,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 5, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 5, ref callData, out returnData, _systemTimeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -495,7 +495,7 @@ namespace Quasavel.ML600
 
 					Object[] returnData = new Object[0];
 					// Get with method 6.
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 6, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref callData, out returnData, _timeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -521,7 +521,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 6, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref callData, out returnData, _systemTimeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -561,7 +561,7 @@ namespace Quasavel.ML600
 
 					Object[] returnData = new Object[0];
 					// Static address is method 7 for Set and 8 for Get.
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 7, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -587,7 +587,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 7, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 7, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -615,7 +615,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 8, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -649,7 +649,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 8, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 8, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -684,7 +684,7 @@ namespace Quasavel.ML600
 
 					Object[] returnData = new Object[0];
 					// Get with method 9.
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 9, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 9, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -714,7 +714,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 9, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 9, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -743,7 +743,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 10, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref callData, out returnData, _timeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -769,7 +769,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 10, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 10, ref callData, out returnData, _systemTimeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -803,7 +803,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 11, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -825,7 +825,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 11, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 11, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -844,7 +844,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 12, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref callData, out returnData, _timeout);
 					System.Int32 returnValue;
 					int returnDataLength = 0;
 
@@ -872,7 +872,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 12, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 12, ref callData, out returnData, _systemTimeout);
 					System.Int32 returnValue;
 					int returnDataLength = 0;
 
@@ -905,7 +905,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 13, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -927,7 +927,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 13, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 13, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -946,7 +946,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 14, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref callData, out returnData, _timeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -972,7 +972,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 14, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 14, ref callData, out returnData, _systemTimeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -1005,7 +1005,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 15, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -1027,7 +1027,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 15, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 15, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -1046,7 +1046,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 16, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref callData, out returnData, _timeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -1072,7 +1072,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 16, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 16, ref callData, out returnData, _systemTimeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -1105,7 +1105,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 17, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -1127,7 +1127,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Set, 17, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest, 17, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -1146,7 +1146,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 18, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref callData, out returnData, _timeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -1172,7 +1172,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 18, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 18, ref callData, out returnData, _systemTimeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -1201,7 +1201,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 19, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 19, ref callData, out returnData, _timeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -1227,7 +1227,7 @@ namespace Quasavel.ML600
 						argumentArrayList.CopyTo(callData);
 
 					Object[] returnData = new Object[0];
-					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 19, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 19, ref callData, out returnData, _systemTimeout);
 					System.String returnValue;
 					int returnDataLength = 0;
 
@@ -1270,7 +1270,7 @@ namespace Quasavel.ML600
 					Object[] returnData = new Object[0];
 					// Get with 0 and 1. Changing the 0 to 1 would turn this into a Get of method 1
 					// on the same target used by every other call in this class.
-					_connection.SendAndReceive(_address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 1, ref callData, out returnData, _timeout);
+					_connection.SendAndReceive(_address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref callData, out returnData, _timeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;
@@ -1313,7 +1313,7 @@ namespace Quasavel.ML600
 
 					Object[] returnData = new Object[0];
 					// Get with 0 and 1, as in the overload with a timeout.
-					_connection.SendAndReceive(_address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.Get, 1, ref callData, out returnData, _systemTimeout);
+					_connection.SendAndReceive(_address, 0, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref callData, out returnData, _systemTimeout);
 					int returnDataLength = 0;
 
 					returnDataLength = returnData.Length;

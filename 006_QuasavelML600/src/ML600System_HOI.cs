@@ -5,7 +5,6 @@ namespace Quasavel.ML600
 	using System.Reflection;
 	using System.Collections;
 	using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
-	using Quasavel.Components.TransportLayer.Exceptions;
 	using Quasavel.Components.TransportLayer.Protocols;
 
 	public partial class ML600System
@@ -36,7 +35,7 @@ namespace Quasavel.ML600
 					object[] returnArgs = new object[0];
 					// Info queries use interface 0 with StandardActions. Action id 3 selects
 					// sub-object info, and the device must use that same id.
-					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)3, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					// A non-empty reply must hold at least three boxed ushorts in order: module,
@@ -69,7 +68,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)3, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					if (returnCount > 0)
@@ -191,7 +190,7 @@ namespace Quasavel.ML600
 					object[] returnArgs = new object[0];
 					// Configuration commands use interface 1 with ExecuteAction. Id 1 is save, 2
 					// is load, 3 is invalidate and 4 is the validity check.
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)1, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 				}	 
@@ -208,7 +207,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)1, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 				}	 
@@ -228,7 +227,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)2, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 				}	 
@@ -245,7 +244,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)2, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 				}	 
@@ -265,7 +264,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)3, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)3, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 				}	 
@@ -282,7 +281,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)3, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)3, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 				}	 
@@ -303,7 +302,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)4, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					// GetUpperBound(0) is the index of the last element, so the result is taken
@@ -328,7 +327,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)4, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					returnCount = returnArgs.GetUpperBound(0);
@@ -351,7 +350,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)5, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					returnCount = returnArgs.GetUpperBound(0);
@@ -372,7 +371,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)5, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)5, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					returnCount = returnArgs.GetUpperBound(0);
@@ -398,7 +397,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)6, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 				}	 
@@ -417,7 +416,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)6, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)6, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 				}	 
@@ -438,7 +437,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)7, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					returnCount = returnArgs.GetUpperBound(0);
@@ -459,7 +458,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)7, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)7, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					returnCount = returnArgs.GetUpperBound(0);
@@ -478,7 +477,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)8, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					returnCount = returnArgs.GetUpperBound(0);
@@ -499,7 +498,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)8, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)8, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					returnCount = returnArgs.GetUpperBound(0);
@@ -528,7 +527,7 @@ namespace Quasavel.ML600
 					object[] returnArgs = new object[0];
 					// Object info is action id 3's neighbour, id 1, on interface 0 with
 					// StandardActions.
-					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)1, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					// A non-empty reply must hold at least four elements in this order and with
@@ -558,7 +557,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)1, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					if (returnCount > 0)
@@ -594,7 +593,7 @@ namespace Quasavel.ML600
 
 					object[] returnArgs = new object[0];
 					// Method info uses id 2 on interface 0.
-					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)2, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					// A non-empty reply must have six elements in order: byte, byte, ushort, then
@@ -629,7 +628,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)2, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)2, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					if (returnCount > 0)
@@ -659,7 +658,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)3, ref inputArgs, out returnArgs, _timeout);
+					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					if (returnCount > 0)
@@ -686,7 +685,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)3, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;
 					if (returnCount > 0)
@@ -781,7 +780,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)1, ref inputArgs, out returnArgs, _timeout);
+						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref inputArgs, out returnArgs, _timeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 					}	 
@@ -798,7 +797,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)1, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 					}	 
@@ -815,7 +814,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)2, ref inputArgs, out returnArgs, _timeout);
+						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref inputArgs, out returnArgs, _timeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 					}	 
@@ -832,7 +831,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)2, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)2, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 					}	 
@@ -849,7 +848,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)3, ref inputArgs, out returnArgs, _timeout);
+						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)3, ref inputArgs, out returnArgs, _timeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 					}	 
@@ -866,7 +865,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)3, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)3, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 					}	 
@@ -887,7 +886,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)4, ref inputArgs, out returnArgs, _timeout);
+						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref inputArgs, out returnArgs, _timeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 						returnCount = returnArgs.GetUpperBound(0);
@@ -906,7 +905,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.ExecuteAction, (ushort)4, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+						_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)4, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 						returnCount = returnArgs.GetUpperBound(0);
@@ -933,7 +932,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)1, ref inputArgs, out returnArgs, _timeout);
+						_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref inputArgs, out returnArgs, _timeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 						if (returnCount > 0)
@@ -961,7 +960,7 @@ namespace Quasavel.ML600
 						}
 
 						object[] returnArgs = new object[0];
-						_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StandardActions, (ushort)1, ref inputArgs, out returnArgs, ML600System._systemTimeout);
+						_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref inputArgs, out returnArgs, ML600System._systemTimeout);
 						int returnCount = 0;  
 						returnCount = returnArgs.Length;
 						if (returnCount > 0)

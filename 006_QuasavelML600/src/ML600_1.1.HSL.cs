@@ -1,6 +1,4 @@
 using System;
-using ComLink;
-using Protocols;
 using System.IO.Ports;
 
 namespace Quasavel.ML600

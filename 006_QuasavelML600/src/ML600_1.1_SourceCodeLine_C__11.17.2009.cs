@@ -48,7 +48,7 @@ namespace Quasavel.ML600
 							_parameters.CopyTo(_inParams);
 						}
 						object[] _outParams = new object[0];
-						_connection.SendAndReceive(_address, 0, Hoi2Action.Read, 2, ref _inParams, out _outParams, _timeout);
+						_connection.SendAndReceive(_address, 0, Hoi2Action.StatusRequest, 2, ref _inParams, out _outParams, _timeout);
 						int _length = 0;
 						_length = _outParams.Length;
 						// A non-empty reply is read as six fixed positions, so a reply with one to
@@ -87,7 +87,7 @@ namespace Quasavel.ML600
 							_parameters.CopyTo(_inParams);
 						}
 						object[] _outParams = new object[0];
-						_connection.SendAndReceive(_address, 0, Hoi2Action.Read, 2, ref _inParams, out _outParams, _systemTimeout);
+						_connection.SendAndReceive(_address, 0, Hoi2Action.StatusRequest, 2, ref _inParams, out _outParams, _systemTimeout);
 						int _length = 0;
 						_length = _outParams.Length;
 						if((_length > 0))
@@ -120,7 +120,7 @@ namespace Quasavel.ML600
 							_parameters.CopyTo(_inParams);
 						}
 						object[] _outParams = new object[0];
-						_connection.SendAndReceive(_address, 0, Hoi2Action.Read, 3, ref _inParams, out _outParams, _timeout);
+						_connection.SendAndReceive(_address, 0, Hoi2Action.StatusRequest, 3, ref _inParams, out _outParams, _timeout);
 						int _length = 0;
 						_length = _outParams.Length;
 						// A non-empty reply must hold at least three ushort items in the order
@@ -151,7 +151,7 @@ namespace Quasavel.ML600
 							_parameters.CopyTo(_inParams);
 						}
 						object[] _outParams = new object[0];
-						_connection.SendAndReceive(_address, 0, Hoi2Action.Read, 3, ref _inParams, out _outParams, _systemTimeout);
+						_connection.SendAndReceive(_address, 0, Hoi2Action.StatusRequest, 3, ref _inParams, out _outParams, _systemTimeout);
 						int _length = 0;
 						_length = _outParams.Length;
 						if((_length > 0))
@@ -229,7 +229,7 @@ namespace Quasavel.ML600
 							// Write action 1 on interface 1. The reply is not inspected, so
 							// success can only be seen through what SendAndReceive itself does on
 							// failure.
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 1, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 1, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -247,7 +247,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 1, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 1, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -266,7 +266,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 2, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 2, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -284,7 +284,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 2, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 2, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -303,7 +303,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 3, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 3, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -321,7 +321,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 3, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 3, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -340,7 +340,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 4, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 4, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							// GetUpperBound(0) is the last index, so only the final item matters
@@ -364,7 +364,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 4, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 4, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -392,7 +392,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 5, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 5, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -411,7 +411,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 5, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 5, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -430,7 +430,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 6, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 6, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -450,7 +450,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 6, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 6, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -472,7 +472,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 7, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 7, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -491,7 +491,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 7, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 7, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -509,7 +509,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 8, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 8, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -529,7 +529,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 8, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 8, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -553,7 +553,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 9, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 9, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -572,7 +572,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 9, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 9, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -591,7 +591,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 10, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 10, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -611,7 +611,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 10, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 10, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -632,7 +632,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 11, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 11, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -651,7 +651,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 11, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 11, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -669,7 +669,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 12, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 12, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -689,7 +689,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 12, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 12, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -712,7 +712,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 13, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 13, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -731,7 +731,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 13, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 13, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -749,7 +749,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 14, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 14, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -769,7 +769,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 14, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 14, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -791,7 +791,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 15, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 15, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -810,7 +810,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 15, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 15, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -828,7 +828,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 16, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 16, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -848,7 +848,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 16, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 16, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -869,7 +869,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 17, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 17, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -888,7 +888,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 17, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 17, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -906,7 +906,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 18, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 18, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -926,7 +926,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 18, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 18, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -948,7 +948,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 19, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 19, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -967,7 +967,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 19, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 19, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}
@@ -986,7 +986,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 20, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 20, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -1006,7 +1006,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Read, 20, ref _inParams, out _outParams, _systemTimeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.StatusRequest, 20, ref _inParams, out _outParams, _systemTimeout);
 							int _length = 0;
 							_length = _outParams.Length;
 							int _upper = _outParams.GetUpperBound(0);
@@ -1028,7 +1028,7 @@ namespace Quasavel.ML600
 								_parameters.CopyTo(_inParams);
 							}
 							object[] _outParams = new object[0];
-							_connection.SendAndReceive(_address, 1, Hoi2Action.Write, 21, ref _inParams, out _outParams, _timeout);
+							_connection.SendAndReceive(_address, 1, Hoi2Action.CommandRequest, 21, ref _inParams, out _outParams, _timeout);
 							int _length = 0;
 							_length = _outParams.Length;
 						}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml;
 
-using Quasavel.Components.TransportLayer.Managers.TransportManagers;
 
 namespace Quasavel.Components.TransportLayer.Protocols
 {

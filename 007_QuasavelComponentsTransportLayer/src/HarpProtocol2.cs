@@ -144,7 +144,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
             harpPacket.Protocol = (HarpTransportableProtocol)harpable.ProtocolType;
             harpPacket.ActionField = new HarpPacket2.Action(0);
             harpPacket.ActionField.PayloadDescription = (HarpPacket2Constants.PayloadDescription)(action & 0x0F);
-            harpPacket.ActionField.ResponseRequired = (responseRequired == true) ? HarpPacket2Constants.ResponseRequired.Required : HarpPacket2Constants.ResponseRequired.Optional;
+            harpPacket.ActionField.ResponseRequired = (responseRequired == true) ? HarpPacket2Constants.ResponseRequired.Yes : HarpPacket2Constants.ResponseRequired.No;
 
             switch (harpPacket.ActionField.PayloadDescription)
             {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml;
-using Quasavel.Components.TransportLayer.Utils;
 
 namespace Quasavel.Components.TransportLayer.Protocols
 {
@@ -162,7 +161,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
             // Get send and receive parameters from moduleNode
             XmlNodeList sendParameters = null, receiveParameters = null;
-            if (moduleNode != null && (packet.HarpPacket.Protocol == TransportableProtocol.Hoi))
+            if (moduleNode != null && (packet.HarpPacket.Protocol == HarpTransportableProtocol.Hoi))
             {
                 CommonDecode.GetParameters(device, dispatchId.ToString(), out sendParameters, out receiveParameters, moduleNode);
             }

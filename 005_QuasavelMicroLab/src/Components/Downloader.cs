@@ -146,7 +146,7 @@ namespace Quasavel.MicroLab.Components
             string strMessage;
             switch (e.EventType)
             {
-                case ComLinkEventType.ObjectDownload:
+                case ComLinkEventType.Download:
                     // Each valid state returns early. A malformed payload falls through to the
                     // throw, which is raised on the ComLink event thread.
                     if (e.Data.Count > 0 && e.Data[0] is DownloadState)
@@ -169,7 +169,7 @@ namespace Quasavel.MicroLab.Components
                                 // up.
                                 throw new Exception("Invalid parameter in download completed event");
 
-                            case DownloadState.Uploading://Write out percent completed
+                            case DownloadState.Update://Write out percent completed
                                 if (e.Data.Count > 1 && e.Data[1] is Int32)
                                 {
                                     Int32 percent = Convert.ToInt32(e.Data[1]);

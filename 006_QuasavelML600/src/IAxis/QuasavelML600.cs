@@ -1,4 +1,3 @@
-using Quasavel.Protocols;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
