@@ -26,7 +26,7 @@ namespace Quasavel.Components.TransportLayer.Discovery
         Protocols.ITransportable[] mTransportable;
 
         /// <summary>Instance that will cliently transmit the UDP packets.</summary>
-        UdpClient mUdpClient = new UdpClient();
+        UdpClient mUdpClient = new UdpClient() { EnableBroadcast = true };
 
         /// <summary>IP Address to send packets to.</summary>
         IPAddress mBroadcastAddress;
