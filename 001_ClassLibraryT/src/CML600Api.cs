@@ -364,7 +364,7 @@ namespace ClassLibraryT
         }
 
         /// <summary>
-        /// The result is true whenever the connected call returns without throwing. On that path
+        /// The result is the pumps' own answer to whether they are initialized. On that path
         /// StrMsg stays "Not connected!" because this branch sets no message.
         /// </summary>
         public bool IsInitialized()
@@ -377,8 +377,7 @@ namespace ClassLibraryT
             {
                 if (m_ML600.IsConnected)
                 {
-                    m_ML600.ML600s[0].Instrument.ShutDown();
-                    bRes = true;
+                    bRes = m_ML600.ML600s[0].Instrument.Pumps.AreInitialized();
                 }
             }
             catch (Quasavel.Components.TransportLayer.ObjectInterfaceCommunication.ComLinkException ex)

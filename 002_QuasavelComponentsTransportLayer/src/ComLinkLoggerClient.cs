@@ -310,15 +310,16 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 					try
 					{
 						// Each entry waits for a 4-byte acknowledgement before the next is sent. A
-						// connection error drops the rest of this batch.
+						// connection error or a closed logger drops the rest of this batch.
 						mComLinkLogger.Send(entries[i].Serialize());
 						//
 						// verify data was received.
 						// 
-						while (mComLinkLogger.Recv(buf, 4) == 0)
+						if (mComLinkLogger.Recv(buf, 4) == 0)
 						{
-							// the acknowledgement was not received yet.
-							Thread.Sleep(0);
+							// Recv blocks until the acknowledgement arrives, so no bytes means the
+							// logger closed the connection: the rest of this batch is dropped.
+							break;
 						}
 					}
 					catch (ConnectionException)
