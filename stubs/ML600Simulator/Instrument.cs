@@ -139,12 +139,16 @@ namespace ML600Simulator
             mRoot.Act(5, "ShutDown", "", "", a => Log("shut down"));
             mRoot.Act(6, "Reset", "", "", a => { Log("reset"); Left.Initialized = Right.Initialized = false; return None; });
 
-            Register(mRoot, 0xC000, "MainCpu");
-            Register(mRoot, 0xC101, "FpgaCpu");
-            Register(mRoot, 0xC100, "LuaCpu");
+            // The main CPU's download needs a reconnect (its transition is announced as
+            // transitioning); the FPGA's and the method CPU's do not.
+            AddCpu(Register(mRoot, 0xC000, "MainCpu"), 7);
+            AddCpu(Register(mRoot, 0xC101, "FpgaCpu"), 8);
+            AddCpu(Register(mRoot, 0xC100, "LuaCpu"), 8);
             Part communications = Register(mRoot, 5, "Communications");
             Part ethernet = Register(communications, 6, "Ethernet");
             ethernet.Get(1, "GetMacAddress", Part.RetStr.ToString(), "MacAddress", a => new object[] { "00:11:22:33:44:55" });
+            ethernet.Get(2, "GetDhcpEnable", Part.RetBool.ToString(), "EnableDHCP", a => new object[] { false });
+            ethernet.Get(3, "GetDhcpTimeout", ((char)29).ToString(), "Timeout", a => new object[] { 0 });
 
             Part pumps = Register(mRoot, 80, "Pumps");
             Left = AddPump(Register(mRoot, 256, "LeftPump"));
@@ -206,6 +210,56 @@ namespace ML600Simulator
         }
 
         static readonly object[] None = new object[0];
+
+        Session mCaller;
+
+        /// <summary>Queues a system event of a part, sent to the caller after the reply.</summary>
+        void Raise(Part part, ushort eventId)
+        {
+            mCaller.Events.Add(new KeyValuePair<HarpAddress, HoiPacket2>(part.Address,
+                new HoiPacket2(1, HoiPacket2Constants.Hoi2Action.UpStreamSystemEvent, eventId, null, null)));
+        }
+
+        /// <summary>
+        /// A CPU takes a file in buffers and afterwards reports the file's first line as its version.
+        /// Event 7 or 8 announces the move to boot for the download, event 10 the return to the runtime.
+        /// </summary>
+        void AddCpu(Part cpu, ushort toBootEvent)
+        {
+            string version = cpu.Name + " 1.0";
+            System.IO.MemoryStream received = null;
+            cpu.Get(1, "DownloadInfo", new string(new[] { Part.OutI32, Part.OutStr }), "BufferSize,FileNameTemplate", a => new object[] { 256, "*.*" });
+            cpu.Act(2, "DownloadInitiate", "", "", a =>
+            {
+                received = new System.IO.MemoryStream();
+                Raise(cpu, toBootEvent);
+                return Log(cpu.Name + " download initiated");
+            });
+            cpu.Act(3, "DownloadWrite", Part.Bytes.ToString(), "DownloadData", a =>
+            {
+                byte[] data = (byte[])a[0];
+                received.Write(data, 0, data.Length);
+                return None;
+            });
+            cpu.Act(4, "DownloadComplete", Part.Bool.ToString(), "Success", a =>
+            {
+                byte[] file = received.ToArray();
+                if ((bool)a[0])
+                {
+                    string text = Encoding.ASCII.GetString(file);
+                    int end = text.IndexOfAny(new[] { '\r', '\n' });
+                    string firstLine = (end < 0 ? text : text.Substring(0, end)).Trim();
+                    if (firstLine.Length == 0)
+                        throw new InstrumentException(HcResult.GenericInvalidData, cpu.Address, cpu.Name + " refused a file with no version line");
+                    version = firstLine;
+                }
+                Log(string.Format("{0} received {1} bytes, version now '{2}'", cpu.Name, file.Length, version));
+                Raise(cpu, 10);
+                return None;
+            });
+            cpu.Get(5, "Version", Part.OutStr.ToString(), "FirmwareVersion", a => new object[] { version });
+            cpu.Get(6, "IsInBoot", Part.RetBool.ToString(), "InBoot", a => new object[] { false });
+        }
 
         Pump[] Both
         {
@@ -279,6 +333,7 @@ namespace ML600Simulator
         {
             lock (this)
             {
+                mCaller = session;
                 Part part;
                 if (destination.ModuleID != 1 || destination.NodeID != 1 || !mParts.TryGetValue(destination.ObjectID, out part))
                     throw new InstrumentException(HcResult.NetworkNoDestination, destination, "no object at " + destination);

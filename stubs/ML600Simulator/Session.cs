@@ -2,6 +2,7 @@
 // It frames and unframes with the project's own IP, connection, HARP, registration and HOI
 // packet classes, and answers each request from the Instrument model.
 using System;
+using System.Collections.Generic;
 using System.Net.Sockets;
 using Quasavel.Components.TransportLayer.Protocols;
 
@@ -33,11 +34,18 @@ namespace ML600Simulator
 
         internal HarpAddress Client { get; set; }
 
-        /// <summary>Sends an HOI event from one of the instrument's objects to the registered client.</summary>
-        internal void SendEvent(HarpAddress source, HoiPacket2 packet)
+        /// <summary>System events that the instrument raises while it handles a request; they follow its reply.</summary>
+        internal readonly List<KeyValuePair<HarpAddress, HoiPacket2>> Events = new List<KeyValuePair<HarpAddress, HoiPacket2>>();
+
+        /// <summary>Sends the queued HOI system events to the client.</summary>
+        internal void SendEvents()
         {
-            if (Client != null)
-                mHarp.Send(mHoi, source, Client, HcResult.Success, (byte)packet.Action, false, HoiDecoder2.GetBytes(packet), 0, null);
+            foreach (KeyValuePair<HarpAddress, HoiPacket2> e in Events)
+            {
+                Console.WriteLine("event {0} from {1}", e.Value.ActionID, e.Key);
+                mHarp.Send(mHoi, e.Key, Client, HcResult.Success, (byte)e.Value.Action, false, HoiDecoder2.GetBytes(e.Value), 0, null);
+            }
+            Events.Clear();
         }
 
         protected override void OnSend(byte[] data)
@@ -230,6 +238,7 @@ namespace ML600Simulator
                     request.ActionID, new object[] { ex.Result, source }, context);
             }
             mHarp.Send(this, dst, src, HcResult.Success, (byte)reply.Action, false, HoiDecoder2.GetBytes(reply), 0, context);
+            mSession.SendEvents();
         }
     }
 }
