@@ -1087,8 +1087,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 // span a rebuild.
                 lock (mIpInterface)
                 {
-                    // This clears the manual-close flag, so a later ForceClose from the transport
-                    // again triggers Close.
+                    // This clears the manual-close flag, so a later ConnectionClosedByServer event
+                    // from the transport again triggers Close.
                     mManualClose = false;
                     mIpInterface.Connect(addr, port);
                     ComLinkLoggerClient.SendLogFileEntry(LogFileEntryType.Information,
@@ -1152,8 +1152,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                     if (mIpInterface.Connected)
                     {
-                        // mManualClose is set so the ForceClose event raised by this close does
-                        // not call Close again from OnTcpConnectionEvent.
+                        // mManualClose is set so the ConnectionClosedByServer event raised by this
+                        // close does not call Close again from OnTcpConnectionEvent.
                         mManualClose = true;
                         mIpInterface.Close();
                         exceptionMessage = string.Format(CultureInfo.InvariantCulture, "Disconnecting from {0}.", addr);
@@ -1489,8 +1489,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             switch (e.EventType)
             {
                 case TcpConnectionEventType.ConnectionClosedByServer:
-                    // A transport ForceClose triggers a full Close unless Close itself started the
-                    // shutdown.
+                    // A transport ConnectionClosedByServer event triggers a full Close unless Close
+                    // itself started the shutdown.
                     if (mManualClose == false)
                         Close();
                     break;
@@ -2625,7 +2625,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 mCloseComLinkLoggerConnection = true;
 
                 // An exact type match keeps the protocol's own result code. Other errors become
-                // HoiRegistrationFailed.
+                // ComLinkHarpAddressRegistrationFailed.
                 if (typeof(ConnectionProtocolException) == e.GetType())
                     throw new ComLinkException(((ConnectionProtocolException)e).mResult, e);
                 else if (typeof(RegistrationProtocolException) == e.GetType())
@@ -2687,7 +2687,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 SendEvent(new ComLinkEventArgs(ComLinkEventType.RegisteringAddress,
                     "Failed to register during attempt."));
                 // mRoot is still null on a first registration, so building this result throws
-                // NullReferenceException. RegisterPC then wraps that as HoiRegistrationFailed.
+                // NullReferenceException. RegisterPC then wraps that as ComLinkHarpAddressRegistrationFailed.
                 throw new ComLinkException(new HoiResult(mRoot.Address, HcResult.ComLinkHarpAddressRegistrationFailed), ex);
             }
 
@@ -3040,7 +3040,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 }
             }
 
-            // If the reply has no NodeIdRequest fragment, node id 0 is returned.
+            // If the reply has no NodeId fragment, node id 0 is returned.
             return nodeId;
         }
 
