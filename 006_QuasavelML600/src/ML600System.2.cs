@@ -85,8 +85,8 @@ public class CLuaCpu : IHOILiteCpu.IHOILiteCpu
 	inputArray = new Object[arraysize];
 	if (arraysize > 0) inputParms.CopyTo(inputArray);
 	object[] buffer = new Object[0];
-	// Register reads are sent with the Set action and action id 7, the same action as writes; only
-	// the action id (7, 8 vs 9, 10) separates read from write and width.
+	// Register reads are sent as status requests with action id 7 and writes as commands; the
+	// action id (7, 8 vs 9, 10) separates read from write and width.
 	this._connection.SendAndReceive(this._address, 1, Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest, 7, ref inputArray, out buffer, _timeout);
 // read return buffer
 	arraysize = buffer.Length;

@@ -16,7 +16,7 @@ public partial class ML600System
 			{
 				/// <summary>
 				/// Every member here is one property request to the device at _address. It sends a
-				/// SetProperty or GetProperty action with a fixed property id, packs the arguments
+				/// command (set) or status request (get) with a fixed property id, packs the arguments
 				/// into an object array and reads the reply back as boxed values. A property is
 				/// written and read under different ids: return steps are written with 0x27 and
 				/// read with 0x28. Adding a property therefore takes two ids.

@@ -132,7 +132,7 @@ namespace Quasavel.ML600
 											object[] returnValue;
 											// The first numeric argument is 1 for every axis
 											// request; the following number selects the method,
-											// here EXEC with method number 1. These numbers have
+											// here a command with method number 1. These numbers have
 											// to match the device's method table, because renaming
 											// a C# method does not change what is sent.
 											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,1,ref args2,out returnValue,_timeout);
@@ -185,7 +185,7 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											// An absolute move is EXEC with method number 2, and a
+											// An absolute move is a command with method number 2, and a
 											// relative move uses method number 3 with the same
 											// argument layout. Swapping the two numbers would turn
 											// a relative offset into a target position.
@@ -330,8 +330,8 @@ namespace Quasavel.ML600
 													 args.CopyTo(args2);
 												}
 											object[] returnValue;
-											// Step position is written with EXEC method number 5
-											// but read with GET method number 4. Getter and setter
+											// Step position is written with command number 5
+											// but read with status request number 4. Getter and setter
 											// numbers in this class are not paired.
 											_connection.SendAndReceive(_address,1,HoiPacket2Constants.Hoi2Action.CommandRequest,5,ref args2,out returnValue,_timeout);
 											int returnValueLength=0;
@@ -567,7 +567,7 @@ namespace Quasavel.ML600
 						}//GetHomeSensorState
                         
                         /// <summary>
-                        /// A hard stop is EXEC method number 11 and a soft stop is method number
+                        /// A hard stop is command number 11 and a soft stop is command number
                         /// 12, and both are sent without arguments. Exchanging the numbers would
                         /// change how the axis is stopped.
                         /// </summary>

@@ -336,7 +336,7 @@ namespace Quasavel.ML600
           }
         }
         /// <summary>
-        /// Register reads and writes use the HgetSet action, not HexecObject. Action ids 7 to 10
+        /// Register reads are status requests and writes are commands. Action ids 7 to 10
         /// cover reading and writing 8-bit and 32-bit values.
         /// </summary>
         public virtual byte ReadUINT8(int _timeout, uint Address)
@@ -483,7 +483,7 @@ namespace Quasavel.ML600
           return;
         }
         /// <summary>
-        /// Returns how many entries the register table holds, using HexecObject with action id 11.
+        /// Returns how many entries the register table holds, using a status request with id 11.
         /// Valid Entry arguments for RegTableEntry are expected to fall within this count.
         /// </summary>
         public virtual uint RegTableEntries(int _timeout)
@@ -628,7 +628,7 @@ namespace Quasavel.ML600
           return;
         }
         /// <summary>
-        /// Starts a download session with HgetSet action 2. The expected order is DownloadInitiate,
+        /// Starts a download session with command 2. The expected order is DownloadInitiate,
         /// then one or more DownloadWrite calls, then DownloadComplete.
         /// </summary>
         public virtual void DownloadInitiate(int _timeout)

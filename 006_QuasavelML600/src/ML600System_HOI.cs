@@ -33,7 +33,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					// Info queries use interface 0 with StandardActions. Action id 3 selects
+					// Info queries are status requests on interface 0. Action id 3 selects
 					// sub-object info, and the device must use that same id.
 					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)3, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
@@ -188,7 +188,7 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					// Configuration commands use interface 1 with ExecuteAction. Id 1 is save, 2
+					// Configuration commands are command requests on interface 1. Id 1 is save, 2
 					// is load, 3 is invalidate and 4 is the validity check.
 					_connection.SendAndReceive(_address, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, (ushort)1, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
@@ -335,8 +335,8 @@ namespace Quasavel.ML600
 				}	 
 
 				/// <summary>
-				/// Reads the instrument type as a byte through StandardActions with id 5. Setting
-				/// the type is a separate ExecuteAction with id 6.
+				/// Reads the instrument type as a byte through a status request with id 5. Setting
+				/// the type is a separate command with id 6.
 				/// </summary>
 				public virtual byte GetInstrumentType (int _timeout)
 				{
@@ -422,7 +422,7 @@ namespace Quasavel.ML600
 				}	 
 
 				/// <summary>
-				/// Reads the left stroke count with StandardActions id 7. The right count uses id
+				/// Reads the left stroke count with status request id 7. The right count uses id
 				/// 8.
 				/// </summary>
 				public virtual uint GetStrokeCountLeft (int _timeout)
@@ -525,8 +525,8 @@ namespace Quasavel.ML600
 					}
 
 					object[] returnArgs = new object[0];
-					// Object info is action id 3's neighbour, id 1, on interface 0 with
-					// StandardActions.
+					// Object info is action id 3's neighbour, id 1, a status request on
+					// interface 0.
 					_connection.SendAndReceive(_address, (byte)0, HoiPacket2Constants.Hoi2Action.StatusRequest, (ushort)1, ref inputArgs, out returnArgs, _timeout);
 					int returnCount = 0;  
 					returnCount = returnArgs.Length;

@@ -193,7 +193,6 @@ namespace ML600Simulator
                 for (int i = 0; i < 2; i++) { Both[i].SizeNl = mSavedSize[i]; Both[i].ValveType = mSavedValveType[i]; }
                 return Log("configuration loaded");
             });
-            nv.Act(4, "SetInstrumentType", Part.U8.ToString(), "eInstrumentType", a => { mInstrumentType = (byte)a[0]; return None; });
             nv.Get(5, "GetInstrumentType", Part.RetU8.ToString(), "eInstrumentType", a => new object[] { mInstrumentType });
             ushort[] sides = { 320, 336 };
             string[] sideNames = { "NVLeftPumpConfiguration", "NVRightPumpConfiguration" };
