@@ -45,15 +45,22 @@ namespace Quasavel.Components.TransportLayer.Protocols
         }
 
         /// <summary>
-        /// Stores the reply and wakes the waiter. Data for a key with no inserted handle is
-        /// discarded; a second reply before collection overwrites the first.
+        /// Stores the reply and wakes the waiter. Senders that learn their key from the send
+        /// insert it right after sending, so a fast reply can arrive first: the key is given at
+        /// least a second to appear. Data for a key that still has no handle is discarded; a
+        /// second reply before collection overwrites the first.
         /// </summary>
         internal void SignalSender(ushort key, T data)
         {
-            ManualResetEvent e;
-            lock (mEventMap)
+            ManualResetEvent e = null;
+            for (int tries = 0; e == null && tries < 1000; tries++)
             {
-                mEventMap.TryGetValue(key, out e);
+                if (tries > 0)
+                    Thread.Sleep(1);
+                lock (mEventMap)
+                {
+                    mEventMap.TryGetValue(key, out e);
+                }
             }
             if (e != null)
             {

@@ -59,7 +59,7 @@ namespace ML600Simulator
 
         // Parameter type codes of the firmware type table: In 1..8, Out 17..24, RetVal 25..32, BOOL 33..36.
         internal const char U8 = (char)2, I32 = (char)5, U32 = (char)6, Str = (char)7, Bytes = (char)8, Bool = (char)33;
-        internal const char RetU8 = (char)26, RetU32 = (char)30, RetStr = (char)31, RetBool = (char)36, OutI32 = (char)21, OutU32 = (char)22, OutStr = (char)23;
+        internal const char RetU8 = (char)26, RetI32 = (char)29, RetU32 = (char)30, RetStr = (char)31, RetBool = (char)36, OutI32 = (char)21, OutU32 = (char)22, OutStr = (char)23;
 
         internal void Get(ushort id, string name, string types, string names, MethodBody body)
         {
@@ -91,9 +91,10 @@ namespace ML600Simulator
             Valve = valve;
         }
 
-        internal uint Steps(long volumeNl)
+        /// <summary>The signed number of steps that moves a signed volume in nanolitres.</summary>
+        internal long Steps(long volumeNl)
         {
-            return (uint)(Math.Abs(volumeNl) * StrokeSteps / Math.Max(1u, SizeNl));
+            return volumeNl * StrokeSteps / Math.Max(1u, SizeNl);
         }
 
         /// <summary>Moves the plunger by a signed number of steps: positive draws in, negative pushes out.</summary>
@@ -148,7 +149,7 @@ namespace ML600Simulator
             Part ethernet = Register(communications, 6, "Ethernet");
             ethernet.Get(1, "GetMacAddress", Part.RetStr.ToString(), "MacAddress", a => new object[] { "00:11:22:33:44:55" });
             ethernet.Get(2, "GetDhcpEnable", Part.RetBool.ToString(), "EnableDHCP", a => new object[] { false });
-            ethernet.Get(3, "GetDhcpTimeout", ((char)29).ToString(), "Timeout", a => new object[] { 0 });
+            ethernet.Get(3, "GetDhcpTimeout", Part.RetI32.ToString(), "Timeout", a => new object[] { 0 });
 
             Part pumps = Register(mRoot, 80, "Pumps");
             Left = AddPump(Register(mRoot, 256, "LeftPump"));
@@ -163,7 +164,7 @@ namespace ML600Simulator
                     sides[i].MoveValve((byte)a[2 + i]);
                     int volume = (int)a[i];
                     if (volume != 0)
-                        sides[i].Move(Math.Sign(volume) * (long)sides[i].Steps(volume));
+                        sides[i].Move(sides[i].Steps(volume));
                 }
                 return None;
             });
@@ -296,7 +297,7 @@ namespace ML600Simulator
             syringe.Act(5, "AspirateVolume", u32, "Volume", a => { p.Move(p.Steps((uint)a[0])); return None; });
             syringe.Act(8, "DispenseSteps", u32, "Steps", a => { p.Move(-(long)(uint)a[0]); return None; });
             syringe.Act(9, "AspirateSteps", u32, "Steps", a => { p.Move((uint)a[0]); return None; });
-            syringe.Act(10, "MoveToVolume", Part.I32.ToString(), "Volume", a => { int v = (int)a[0]; p.MoveTo(Math.Sign(v) * (long)p.Steps(v)); return None; });
+            syringe.Act(10, "MoveToVolume", Part.I32.ToString(), "Volume", a => { p.MoveTo(p.Steps((int)a[0])); return None; });
             syringe.Act(12, "MoveToStep", u32, "Step", a => { p.MoveTo((uint)a[0]); return None; });
             syringe.Act(13, "Fill", "", "", a => { p.MoveTo(Pump.StrokeSteps); return None; });
             syringe.Act(14, "Empty", "", "", a => { p.MoveTo(0); return None; });
