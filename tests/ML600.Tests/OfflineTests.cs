@@ -1,4 +1,8 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using ClassLibraryT;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.Components.TransportLayer.Protocols;
@@ -57,6 +61,37 @@ namespace ML600.Tests
             Assert.Equal("Com Link Timeout", errors[1].ErrorMessage);
             Assert.Equal((HcResult)0x0F02, errors[0].HcResult.Result);
             Assert.Throws<Exception>(() => chain.GetErrors("Source:0x0001:0x01"));
+        }
+    
+        class Waiter : Synchronizer<string> { }
+
+        [Fact]
+        public void Synchronizer_KeepsAReplyThatArrivesBeforeItsKey()
+        {
+            Waiter waiter = new Waiter();
+            Thread receiver = new Thread(() => waiter.SignalSender(7, "reply"));
+            receiver.Start();
+            Thread.Sleep(50);
+            waiter.InsertKey(7);
+            Assert.Equal("reply", waiter.GetT(7, 2000));
+        }
+
+        [Fact]
+        public void ClosedLogger_DoesNotHangTheClient()
+        {
+            TcpListener logger = new TcpListener(IPAddress.Loopback, 3000);
+            logger.Start();
+            try
+            {
+                Task closer = Task.Run(() => logger.AcceptSocket().Close());
+                Task<bool> connect = Task.Run(() => new CML600Api().Connect("127.0.0.1"));
+                Assert.True(connect.Wait(20000), "Connect hung on the closed logger");
+                Assert.False(connect.Result);
+            }
+            finally
+            {
+                logger.Stop();
+            }
         }
     }
 }
