@@ -52,6 +52,9 @@ namespace ML600.Tests
                 ml600.DownloadFpga(FirmwareFile("FPGA 2.5"));
                 Assert.Equal("FPGA 2.5", ml600.FpgaVersion);
                 Assert.True(mStandIn.WaitFor("FpgaCpu received 1009 bytes", 5000));
+                // The main CPU's download reconnects to the instrument twice on the way.
+                ml600.DownloadRuntime(FirmwareFile("Runtime 4.2"));
+                Assert.Equal("Runtime 4.2", ml600.RuntimeVersion);
                 ml600.DownloadMethod(FirmwareFile("Method 3"), "Dilute");
                 Assert.Equal("Dilute", ml600.MethodName);
                 Assert.Throws<FileNotFoundException>(() => ml600.DownloadFpga("/nonexistent/fpga.bin"));
