@@ -133,10 +133,12 @@ namespace ML600.Tests
         [Fact]
         public void J20_UnknownBytes_HaveNoProtocolDecode()
         {
-            DecodePacketContainer packet = Decode(Ip2(Encoding.ASCII.GetBytes("<cmd/>"), TransportableProtocol.Xml));
+            // Size 5, protocol 0xEE, version 1.0, then three bytes.
+            DecodePacketContainer packet = Decode(new byte[] { 5, 0, 0xEE, 0x10, 1, 2, 3 });
             DecodeSummary summary = PicoPacketDecoder.PicoDecoder.DecodeToSummary(packet);
             Assert.Equal(string.Empty, summary.mCol1);
             Assert.Equal("Send", summary.mType);
+            Assert.Contains("Protocol", Text(PicoPacketDecoder.PicoDecoder.DecodeToDetails2(packet)));
         }
     }
 }
