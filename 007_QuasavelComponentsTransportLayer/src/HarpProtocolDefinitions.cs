@@ -182,7 +182,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
     XPortArcNetWp0NoResponseFromDestination,
 
     /// <summary>
-    /// ComLink codes begin at 0x400. ComLinkDownloadException ends up at 0x41A; the three codes after it take 0x41B to 0x41D.
+    /// ComLink codes begin at 0x400. ComLinkDownloadException ends up at 0x41A; the three codes
+    /// after it take 0x41B to 0x41D.
     /// </summary>
     ComLinkReferToInnerException      = 0x400,
     ComLinkNotConnected,
