@@ -68,14 +68,16 @@ namespace ML600Simulator
             try
             {
                 byte[] header = new byte[2];
-                while (ReadAll(header, 0, 2))
+                while (Program.ReadAll(mSocket, header))
                 {
                     ushort size;
                     ProtocolBitConverter.BytesToUInt16(out size, header, 0);
+                    byte[] body = new byte[size];
+                    if (!Program.ReadAll(mSocket, body))
+                        break;
                     byte[] frame = new byte[size + 2];
                     Array.Copy(header, frame, 2);
-                    if (!ReadAll(frame, 2, size))
-                        break;
+                    Array.Copy(body, 0, frame, 2, size);
                     // The first-generation protocols are refused: their requests get no answer, so
                     // ComLink times out and falls back to the second generation.
                     TransportableProtocol protocol = (TransportableProtocol)frame[2];
@@ -95,19 +97,6 @@ namespace ML600Simulator
             {
                 mSocket.Close();
             }
-        }
-
-        bool ReadAll(byte[] buffer, int offset, int count)
-        {
-            while (count > 0)
-            {
-                int n = mSocket.Receive(buffer, offset, count, SocketFlags.None);
-                if (n == 0)
-                    return false;
-                offset += n;
-                count -= n;
-            }
-            return true;
         }
     }
 
