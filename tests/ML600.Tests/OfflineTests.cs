@@ -15,6 +15,13 @@ namespace ML600.Tests
     /// <summary>Jobs and error paths that need no instrument.</summary>
     public class OfflineTests
     {
+        // Discovery's interface list is built once per process, from the loopback entry that the
+        // stand-in writes when it starts; start and stop one before this class's first CML600Api.
+        static OfflineTests()
+        {
+            new StandIn().Dispose();
+        }
+
         [Fact]
         public void J13_ChoiceLists()
         {
