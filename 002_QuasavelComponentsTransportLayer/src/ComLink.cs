@@ -590,8 +590,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 {
                     // Each chunk is mBufferSize bytes, taken from the target's download info, and
                     // the last chunk holds the remainder. For example, 10000 bytes with a buffer
-                    // size of 4096 gives 4096, 4096 and 1808. If the buffer size is 0,
-                    // bufferLength stays 0 and remainingLength never goes down.
+                    // size of 4096 gives 4096, 4096 and 1808. A buffer size of 0 or less fails
+                    // the download, because no bytes could be sent.
+                    if (mDownloadMembers.mDownloadInfo.mBufferSize <= 0)
+                        throw new InvalidOperationException("The download target reported no buffer size.");
                     if (remainingLength >= mDownloadMembers.mDownloadInfo.mBufferSize)
                         bufferLength = mDownloadMembers.mDownloadInfo.mBufferSize;
                     else
@@ -2195,8 +2197,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                 foreach (ObjectAddress address in addresses)
                 {
-                    objectInformation.mSubobjects.Add(GetObjectInformationNew(address, getMethods,
-                        getParameters, getSubobjectAddresses));
+                    ObjectInformation subobjectInformation = GetObjectInformationNew(address, getMethods,
+                        getParameters, getSubobjectAddresses);
+                    if (subobjectInformation != null)
+                        objectInformation.mSubobjects.Add(subobjectInformation);
                 }
             }
 
@@ -2233,7 +2237,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 objectInformation.mValid = false;
                 // An answer that is not valid returns null, unlike the root overload, which
-                // returns an invalid object. Callers that add the result to mSubobjects may store
+                // returns an invalid object. Callers that add the result to mSubobjects skip
                 // nulls.
                 return null;
             }
@@ -2267,8 +2271,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                 foreach (ObjectAddress subobjectAddress in addresses)
                 {
-                    objectInformation.mSubobjects.Add(GetObjectInformationNew(subobjectAddress, getMethods,
-                        getParameters, getSubobjectAddresses));
+                    ObjectInformation subobjectInformation = GetObjectInformationNew(subobjectAddress, getMethods,
+                        getParameters, getSubobjectAddresses);
+                    if (subobjectInformation != null)
+                        objectInformation.mSubobjects.Add(subobjectInformation);
                 }
             }
 
@@ -2409,8 +2415,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                 foreach (ObjectAddress address in addresses)
                 {
-                    objectInformation.mSubobjects.Add(GetObjectInformationOld(address, getMethods,
-                        getParameters, getSubobjectAddresses));
+                    ObjectInformation subobjectInformation = GetObjectInformationOld(address, getMethods,
+                        getParameters, getSubobjectAddresses);
+                    if (subobjectInformation != null)
+                        objectInformation.mSubobjects.Add(subobjectInformation);
                 }
             }
 
@@ -2471,8 +2479,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                 foreach (ObjectAddress subobjectAddress in addresses)
                 {
-                    objectInformation.mSubobjects.Add(
-                        GetObjectInformationOld(subobjectAddress, getMethods, getParameters, getSubobjectAddresses));
+                    ObjectInformation subobjectInformation =
+                        GetObjectInformationOld(subobjectAddress, getMethods, getParameters, getSubobjectAddresses);
+                    if (subobjectInformation != null)
+                        objectInformation.mSubobjects.Add(subobjectInformation);
                 }
             }
 
