@@ -28,12 +28,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
         #region Class Properties
         /// <summary>
-        /// This returns only the captured string, and that field is set only by SetStackTrace, so
-        /// it stays null until that method runs.
+        /// This returns the captured string, which is set only by SetStackTrace, and falls back
+        /// to the base stack trace until that method runs.
         /// </summary>
         public override string StackTrace
         {
-            get { return mStackTrace; }
+            get { return mStackTrace ?? base.StackTrace; }
         }
         #endregion
         #region Private Methods
