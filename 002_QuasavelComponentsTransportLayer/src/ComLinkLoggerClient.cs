@@ -87,16 +87,19 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 		{
 			int countFromMap;
 
-			if (mGuidMap.TryGetValue(guid, out countFromMap))
+			lock (mGuidMap)
 			{
-				mGuidMap[guid] = countFromMap + 1;
-			}
-			else
-			{
-				mGuidMap.Add(guid, 1);
-			}
+				if (mGuidMap.TryGetValue(guid, out countFromMap))
+				{
+					mGuidMap[guid] = countFromMap + 1;
+				}
+				else
+				{
+					mGuidMap.Add(guid, 1);
+				}
 
-			mComLinkLoggerClient.LaunchLogThreadInternal();
+				mComLinkLoggerClient.LaunchLogThreadInternal();
+			}
 		}
 
 		/// <summary>
@@ -108,20 +111,23 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 		{
 			int countFromMap;
 
-			if (!mGuidMap.TryGetValue(guid, out countFromMap)) return;
+			lock (mGuidMap)
+			{
+				if (!mGuidMap.TryGetValue(guid, out countFromMap)) return;
 
-			if (countFromMap == 1)
-			{
-				mGuidMap.Remove(guid);
-			}
-			else
-			{
-				mGuidMap[guid] = countFromMap - 1;
-			}
+				if (countFromMap == 1)
+				{
+					mGuidMap.Remove(guid);
+				}
+				else
+				{
+					mGuidMap[guid] = countFromMap - 1;
+				}
 
-			if (mGuidMap.Count == 0)
-			{
-				mComLinkLoggerClient.KillLogThreadInternal();
+				if (mGuidMap.Count == 0)
+				{
+					mComLinkLoggerClient.KillLogThreadInternal();
+				}
 			}
 		}
 
