@@ -214,7 +214,17 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 									    numBytesRx = mConnection.Recv(headerBuffer, 2, 2);
                                     }
 		    						catch(ConnectionException)
-                                    {}
+                                    {
+										try
+										{
+											mConnection.Close();
+										}
+										catch(ConnectionException)
+										{}
+										ComLinkLoggerClient.KillLogThread(mGuid);
+										OnTcpConnectionEvent(this, new TcpConnectionEventArgs(TcpConnectionEventType.ConnectionClosedByServer));
+										break;
+                                    }
                                 }
 
                                 if (numBytesRx > 0)
@@ -250,6 +260,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 									// Copy the packet length portion of the header over
 									System.Array.Copy(headerBuffer, recvPacketBuffer, headerBuffer.Length);
 									// Read the remaining bytes from the port
+									numBytesRx = 0;
                                     try
                                     {
 									    numBytesRx = mConnection.Recv(recvPacketBuffer, 4, bytesRx);                                        
@@ -281,6 +292,10 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 							}
 						}
 					}
+				}
+				else if (mReceiveThreadTerminateEvent.WaitOne(poll_timeout_us / num_poll_requests / 1000, mExitContext))
+				{
+					return;
 				}
 			} // while (true)
 		}
