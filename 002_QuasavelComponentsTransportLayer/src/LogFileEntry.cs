@@ -47,8 +47,8 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             // The fixed part is 34 bytes: a 2-byte size, 1 version, 16 guid, 8 ticks, 1 type, 4
             // thread id and a 2-byte data length. With 10 data bytes the record is 44 bytes and
             // the size field holds 42.
-            short serializedSize = (short)(2 + 1 + 16 + 8 +
-                1 + 4 + 2 + mData.Length);
+            int serializedSize = 2 + 1 + 16 + 8 +
+                1 + 4 + 2 + mData.Length;
             byte[] data = new byte[serializedSize];
             // The size field counts the bytes that follow it, so its own two bytes are left out.
             byte[] converted = BitConverter.GetBytes((short)(serializedSize-2));
