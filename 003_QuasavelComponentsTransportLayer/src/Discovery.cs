@@ -188,13 +188,16 @@ namespace Quasavel.Components.TransportLayer.Discovery
                 uint host = BitConverter.ToUInt32(hostNetAddress, 0);
 
                 // The local interface on the same subnet as the host is the one that gets the
-                // reply. If none matches, ipAddress stays null and building the query throws.
+                // reply. If none matches, ipAddress stays null and no query is sent.
                 if ((net & mask) == (host & mask))
                 {
                     ipAddress = nic.mAddress;
                     break;
                 }
             }
+
+            if (ipAddress == null)
+                return;
 
             mXmlProtocolTcp = new XmlProtocol();
             mTcpInterface = new TcpInterface();
@@ -241,6 +244,11 @@ namespace Quasavel.Components.TransportLayer.Discovery
             // Start one server for each network interface.
             foreach (DiscoveryNicContainer discoveryNicContainer in NetworkInterfaces.GetNetworkIntrfaces().mNicContainer)
             {
+                if (discoveryNicContainer.mDiscoveryServerThread != null)
+                {
+                    discoveryNicContainer.mEvent.Set();
+                    discoveryNicContainer.mDiscoveryServerThread.Join();
+                }
                 discoveryNicContainer.mEvent = new AutoResetEvent(false);
                 discoveryNicContainer.mDiscoveryServerThread = new Thread(TcpDiscoveryServer);
                 discoveryNicContainer.mDiscoveryServerThread.Name = "DiscoveryServer " + index.ToString();
@@ -322,9 +330,18 @@ namespace Quasavel.Components.TransportLayer.Discovery
 
                             try
                             {
-                                // One Read call may return fewer bytes than asked; the rest of the
-                                // buffer then stays zero.
-                                size = netStream.Read(packet, header.Length, packet.Length - header.Length);
+                                // Read calls are repeated until the whole payload has arrived.
+                                int offset = header.Length;
+                                while (offset < packet.Length)
+                                {
+                                    size = netStream.Read(packet, offset, packet.Length - offset);
+                                    if (size <= 0)
+                                    {
+                                        packet = null;
+                                        break;
+                                    }
+                                    offset += size;
+                                }
                             }
                             catch (Exception)
                             {
