@@ -103,8 +103,9 @@ namespace Quasavel.Components.TransportLayer.Discovery
                                 mAddress = xmlAttribute.Value;
                         }
 
-                        // If there is no server element, xmlNode is null here and this call throws
-                        // NullReferenceException.
+                        // If there is no server element, there is nothing more to read.
+                        if (xmlNode == null)
+                            return;
                         XmlNode xmlNodeTmp = xmlNode.SelectSingleNode("location");
                         if (xmlNodeTmp != null)
                         {
