@@ -147,8 +147,8 @@ namespace Quasavel.Components.TransportLayer.Discovery
                     else
                         IPAddress.TryParse((subKeyIp as string[])[0], out stop);
 
-                    // A value that cannot be parsed leaves stop null, and this line then throws.
-                    if (!stop.Equals(nicContainer.mAddress))
+                    // A value that cannot be parsed leaves stop null, and the key is skipped.
+                    if (stop == null || !stop.Equals(nicContainer.mAddress))
                         continue;
 
                     if (subKeyNm.GetType() == typeof(string))
