@@ -165,8 +165,10 @@ namespace Quasavel.MicroLab.Components
                                     return;
                                 }
                                 // A Completed event without a version string is an error. The
-                                // handle is not set here, so the waiting download does not wake
-                                // up.
+                                // download is marked failed and the handle is set, so the waiting
+                                // download wakes up.
+                                _downloadSucceeded = false;
+                                m_evntDownloadComplete.Set();
                                 throw new Exception("Invalid parameter in download completed event");
 
                             case DownloadState.Update://Write out percent completed
