@@ -94,7 +94,7 @@ namespace Quasavel.MicroLab.Components
 		{
 			Boolean returnVal = false;
 
-			if (lh._ml600System == rh._ml600System)
+			if (ReferenceEquals(lh, rh) || (!ReferenceEquals(lh, null) && !ReferenceEquals(rh, null) && lh._ml600System == rh._ml600System))
 			{
 				returnVal = true;
 			}
@@ -105,7 +105,7 @@ namespace Quasavel.MicroLab.Components
 		{
 			Boolean returnVal = false;
 
-			if (lh._ml600System != rh._ml600System)
+			if (!(lh == rh))
 			{
 				returnVal = true;
 			}
@@ -114,9 +114,9 @@ namespace Quasavel.MicroLab.Components
 		}
 		public override int GetHashCode()
 		{
-			// Reads four characters after the first 'x' of the address as a decimal number, e.g.
+			// Reads four characters after the first 'x' of the address as a hexadecimal number, e.g.
 			// "0x0003..." gives 3.
-			return Convert.ToInt32(_ml600System.ML600.Address.Substring(_ml600System.ML600.Address.IndexOf('x') + 1, 4));
+			return Convert.ToInt32(_ml600System.ML600.Address.Substring(_ml600System.ML600.Address.IndexOf('x') + 1, 4), 16);
 		}
 		public override bool Equals(object obj)
 		{
