@@ -49,7 +49,10 @@ namespace Quasavel.Components.TransportLayer.Protocols
          }
 
          // remove last carriage return
-         sb.Remove(sb.Length - 1, 1);
+         if(sb.Length > 0)
+         {
+            sb.Remove(sb.Length - 1, 1);
+         }
 
          DecodeDetailComponent details = new DecodeDetailComponent(sb.ToString());
 
