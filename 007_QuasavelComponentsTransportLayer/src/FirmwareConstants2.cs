@@ -371,7 +371,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
             /// <summary>
             /// Gives the direction for each code. For example, code 13 is UINT16 in the name table
-            /// and InOut here, and code 61 is STRUCT_END with None.
+            /// and InOut here, and code 65 is STRUCT_END with None.
             /// </summary>
             static public Direction[] mHoiParameterTypeAttributes = new Direction[] {
             Direction.None,
@@ -390,15 +390,15 @@ namespace Quasavel.Components.TransportLayer.Protocols
             Direction.InOut,
             Direction.InOut,
             Direction.InOut,
-            Direction.Out,
-            Direction.Out,
-            Direction.Out,
-            Direction.Out,
-            Direction.Out,
-            Direction.Out,
-            Direction.Out,
-            Direction.Out,
             Direction.InOut,
+            Direction.Out,
+            Direction.Out,
+            Direction.Out,
+            Direction.Out,
+            Direction.Out,
+            Direction.Out,
+            Direction.Out,
+            Direction.Out,
             Direction.RetVal,
             Direction.RetVal,
             Direction.RetVal,
@@ -406,6 +406,10 @@ namespace Quasavel.Components.TransportLayer.Protocols
             Direction.RetVal,
             Direction.RetVal,
             Direction.RetVal,
+            Direction.RetVal,
+            Direction.In,
+            Direction.InOut,
+            Direction.Out,
             Direction.RetVal,
             Direction.In,
             Direction.InOut,
