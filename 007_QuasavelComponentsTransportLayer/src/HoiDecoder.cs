@@ -376,7 +376,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 data = data.Replace("0X", "");
                 // Each ';' separated entry is parsed alone. An entry whose fields fail to convert
                 // is skipped, but an entry with no ':' throws outside the try.
-                string[] entries = data.Split(';');
+                string[] entries = data.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string entry in entries)
                 {
                     string[] pair = entry.Split(':');
