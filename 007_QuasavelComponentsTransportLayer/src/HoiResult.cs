@@ -142,7 +142,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
         public static implicit operator HoiResult(HcResultEx result) { return new HoiResult(result); }
 
         /// <summary>
-        /// Drops the trailing separator; with no entries the length is zero and Remove throws.
+        /// Drops the trailing separator; with no entries the string is empty.
         /// </summary>
         public override string ToString()
         {
@@ -152,7 +152,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 errorString.Append(hr.ToString());
                 errorString.Append(";");
             }
-            errorString.Remove(errorString.Length - 1, 1);
+            if (errorString.Length > 0)
+                errorString.Remove(errorString.Length - 1, 1);
             return errorString.ToString();
         }
 
@@ -160,6 +161,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
         public IEnumerator GetEnumerator()
         {
+            Reset();
             return (IEnumerator)this;
         }
         /// <summary>
