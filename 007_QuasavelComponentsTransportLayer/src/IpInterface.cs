@@ -105,9 +105,13 @@ namespace Quasavel.Components.TransportLayer.Protocols
          }
 
          // pass it to the transportables for unpacking
+         if(headerLength > data.Length)
+         { // header longer than the packet, so thrash it
+            return;
+         }
          byte[] actualData = new byte[data.Length - headerLength];
-         // If headerLength is larger than data.Length, the array size above is negative and throws
-         // outside the try.
+         // A headerLength larger than data.Length is dropped above, so the array size is never
+         // negative.
          Array.Copy(data, headerLength, actualData, 0, actualData.Length);
          try
          {
