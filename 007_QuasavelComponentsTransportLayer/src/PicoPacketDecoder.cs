@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 
@@ -521,7 +522,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
             output = output + packet.TimeStamp.Second.ToString("00") + ".";
             output = output + packet.TimeStamp.Millisecond.ToString("000") + "_";
 
-            string second = packet.TimeStamp.TimeOfDay.TotalMilliseconds.ToString("000.000");
+            string second = packet.TimeStamp.TimeOfDay.TotalMilliseconds.ToString("000.000", CultureInfo.InvariantCulture);
             second = second.Substring(second.LastIndexOf('.') + 1);
             output = output + second;
 
