@@ -177,6 +177,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
         "11 22 33 44 55 66 77 88--", font);
       float height = sf.Height;
       float width = sf.Width;
+      float startY = point.Y;
 
       DecodeDetailComponent decodeDetailComponent;
       List<DecodeDetailComponent> detailComponents =
@@ -256,8 +257,8 @@ namespace Quasavel.Components.TransportLayer.Protocols
       b.Dispose();
 
       sf.Width = width;
-      // The height returned is the final Y position, so a partly filled last row adds no height.
-      sf.Height = point.Y;
+      // The height returned is the distance drawn from the starting Y, and a partly filled last row adds one row.
+      sf.Height = point.Y - startY + ((rowCount > 0 || linePos < 24) ? height : 0);
       return sf;
     }
 
