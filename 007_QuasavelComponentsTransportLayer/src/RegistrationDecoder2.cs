@@ -166,10 +166,10 @@ namespace Quasavel.Components.TransportLayer.Protocols
                                 
                 foreach ( RegistrationPacket2.PacketOption option in registrationPacket.Options )
                 {
-                    if ( RegistrationDecoder2.IsIncompatibleVersion( option ) )
+                    if ( RegistrationDecoder2.IsIncompatibleVersion( option ) && option.Data.Length >= 2 )
                     {
                         // The incompatible-version option carries the version in byte 0 and a pad
-                        // byte in byte 1. Data shorter than 2 bytes throws here.
+                        // byte in byte 1. Data shorter than 2 bytes is shown as raw data below.
                         tempVersion = new Version( option.Data[0] );
                         tempStr = string.Format( "        Option:       0x{0:X2}     ({1}),",
                             (byte)(ushort)option.Option, option.Option ).PadRight(startPos);
@@ -201,7 +201,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
                         // remove the last ", "
                         sb.Remove( sb.Length-2, 2 );                        
                     }
-                    else if (RegistrationDecoder2.IsStartNodeIdentificationOption( option ) )
+                    else if (RegistrationDecoder2.IsStartNodeIdentificationOption( option ) && option.Data.Length >= 2 )
                     {        
                         tempStr = string.Format( "        Option:       0x{0:X2}     ({1}),",
                             (byte)(ushort)option.Option, option.Option.ToString() ).PadRight(startPos);
