@@ -49,6 +49,7 @@ namespace ML600.Tests
             try
             {
                 ML600Instrument ml600 = chain.ML600s[0];
+                Assert.False(ml600 == null);
                 ml600.DownloadFpga(FirmwareFile("FPGA 2.5"));
                 Assert.Equal("FPGA 2.5", ml600.FpgaVersion);
                 Assert.True(mStandIn.WaitFor("FpgaCpu received 1009 bytes", 5000));
