@@ -131,6 +131,30 @@ namespace ML600.Tests
         }
 
         [Fact]
+        public void J20_FirstGenerationConnection_WithAShortRecord_StillDecodes()
+        {
+            DecodePacketContainer packet = Decode(IpDecoder.GetBytes(new IpPacket(new byte[] { 1, 2, 3 }, TransportableProtocol.Connection)));
+            Assert.Empty(packet.ConnectionPackets);
+            Assert.Contains("Frame ID", Text(PicoPacketDecoder.PicoDecoder.DecodeToDetails2(packet)));
+        }
+
+        [Fact]
+        public void J20_SummaryTime_IsTheSameWhereCommaIsTheDecimalSeparator()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                DecodePacketContainer packet = Decode(new byte[] { 5, 0, 0xEE, 0x10, 1, 2, 3 });
+                Assert.Equal("10:00:00.000_000", PicoPacketDecoder.PicoDecoder.DecodeToSummary(packet).mAbsTime);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void J20_UnknownBytes_HaveNoProtocolDecode()
         {
             // Size 5, protocol 0xEE, version 1.0, then three bytes.
