@@ -51,7 +51,7 @@ namespace Quasavel.ML600
 
     /// <summary>
     /// Ids of the Io object's methods, numbered in the order IIo declares them; ReadIOBit (9) and
-    /// the probe methods (10 to 14) are sent with their numbers by ML600System.15.cs.
+    /// the probe methods (10 to 14) are sent with their numbers by ML600System.Test.cs.
     /// </summary>
     public static class IoInterface
     {
