@@ -92,9 +92,9 @@ namespace Quasavel.ML600
                                 // below, but a reply with fewer than three items would throw on
                                 // indexing.
                                 _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref Params1, out Params2, _timeout);
-                                int tempslack = 0;
-                                tempslack = Params2.Length;
-                                if (tempslack > 0)
+                                int returnCount = 0;
+                                returnCount = Params2.Length;
+                                if (returnCount > 0)
                                 {
                                     
                                     // These are unboxing casts, so each element must already be a
@@ -126,9 +126,9 @@ namespace Quasavel.ML600
                                 }
                                 object[] Params2 = new Object[0];
                                 _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref Params1, out Params2, ML600System._systemTimeout);
-                                int tempslack = 0;
-                                tempslack = Params2.Length;
-                                if (tempslack > 0)
+                                int returnCount = 0;
+                                returnCount = Params2.Length;
+                                if (returnCount > 0)
                                 {
                                     
                                     moduleID = (ushort)Params2[0];
@@ -202,8 +202,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref Params1, out Params2, _timeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                     }
                     /// <summary>
                     /// This overload is the same as SaveConfiguration(int) but uses
@@ -221,8 +221,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 1, ref Params1, out Params2, ML600System._systemTimeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                     }
                     /// <summary>
                     /// This uses the same request shape as saving but action id 2. The reply
@@ -240,8 +240,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref Params1, out Params2, _timeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                     }
                     /// <summary>
                     /// This overload is the same as LoadConfiguration(int) but uses
@@ -259,8 +259,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2, ref Params1, out Params2, ML600System._systemTimeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                     }
                     /// <summary>
                     /// This uses action id 3 with no inputs. Nothing from the reply is returned.
@@ -277,8 +277,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref Params1, out Params2, _timeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                     }
                     /// <summary>
                     /// This overload is the same as InvalidateConfiguration(int) but uses
@@ -296,8 +296,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3, ref Params1, out Params2, ML600System._systemTimeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                     }
                     /// <summary>
                     /// The result is taken from the last element of the reply, whatever comes
@@ -315,8 +315,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref Params1, out Params2, _timeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                         // For an empty reply, GetUpperBound(0) is -1, so the indexing below throws
                         // IndexOutOfRangeException. The element must be a boxed bool or the cast
                         // throws.
@@ -339,8 +339,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 4, ref Params1, out Params2, ML600System._systemTimeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                         int len = Params2.GetUpperBound(0);
                         return (Boolean)Params2[len];
                     }
@@ -360,8 +360,8 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }                        object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref Params1, out Params2, _timeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                     }
                     /// <summary>
                     /// This overload is the same as SetPoeEnable(int, Boolean) but uses
@@ -380,8 +380,8 @@ namespace Quasavel.ML600
                             inputs.CopyTo(Params1);
                         }                        object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.CommandRequest, 5, ref Params1, out Params2, ML600System._systemTimeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                     }
                     /// <summary>
                     /// Like IsConfigurationValid, this reads the last reply element as a bool, and
@@ -399,8 +399,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref Params1, out Params2, _timeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                         int len = Params2.GetUpperBound(0);
                         return (Boolean)Params2[len];
                     }
@@ -420,8 +420,8 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6, ref Params1, out Params2, ML600System._systemTimeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                         int len = Params2.GetUpperBound(0);
                         return (Boolean)Params2[len];
                     }
@@ -447,11 +447,11 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref Params1, out Params2, _timeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                         // A non-empty reply must hold at least four items of exactly string,
                         // string, uint and ushort. Otherwise indexing or unboxing throws.
-                        if (tempslack > 0)
+                        if (returnCount > 0)
                         {
                             name = (string)Params2[0];
                             version = (string)Params2[1];
@@ -479,9 +479,9 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 1, ref Params1, out Params2, ML600System._systemTimeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
-                        if (tempslack > 0)
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
+                        if (returnCount > 0)
                         {
                             name = (string)Params2[0];
                             version = (string)Params2[1];
@@ -509,11 +509,11 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref Params1, out Params2, _timeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                         // A non-empty reply must carry six items in the order byte, byte, ushort,
                         // string, string, string, each boxed as exactly that type.
-                        if (tempslack > 0)
+                        if (returnCount > 0)
                         {
                             interfaceid = (byte)Params2[0];
                             action = (byte)Params2[1];
@@ -543,9 +543,9 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 2, ref Params1, out Params2, ML600System._systemTimeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
-                        if (tempslack > 0)
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
+                        if (returnCount > 0)
                         {
                             interfaceid = (byte)Params2[0];
                             action = (byte)Params2[1];
@@ -576,11 +576,11 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref Params1, out Params2, _timeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
                         // A non-empty reply must carry three boxed ushort values: module, node and
                         // object.
-                        if (tempslack > 0)
+                        if (returnCount > 0)
                         {
                             moduleID = (ushort)Params2[0];
                             nodeID = (ushort)Params2[1];
@@ -608,9 +608,9 @@ namespace Quasavel.ML600
                         }
                         object[] Params2 = new Object[0];
                         _connection.SendAndReceive(_address, 0, HoiPacket2Constants.Hoi2Action.StatusRequest, 3, ref Params1, out Params2, ML600System._systemTimeout);
-                        int tempslack = 0;
-                        tempslack = Params2.Length;
-                        if (tempslack > 0)
+                        int returnCount = 0;
+                        returnCount = Params2.Length;
+                        if (returnCount > 0)
                         {
                             moduleID = (ushort)Params2[0];
                             nodeID = (ushort)Params2[1];

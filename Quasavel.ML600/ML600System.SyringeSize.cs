@@ -40,8 +40,8 @@ public partial class ML600System
 					// static read at each call, so changing it changes the wait of every overload
 					// without a timeout parameter.
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x27,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 				}
 
@@ -60,8 +60,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x28,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					// GetUpperBound(0) is the last index, so the result comes from the last reply
 					// element. With a three-element reply, count is 2 and element [2] is returned.
@@ -88,8 +88,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x28,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					count = objArray1.GetUpperBound(0);
 					return ((uint)objArray1 [count]);
@@ -112,8 +112,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x29,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 				}
 
@@ -129,8 +129,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x29,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 				}
 
@@ -148,8 +148,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2A,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					count = objArray1.GetUpperBound(0);
 					return ((uint)objArray1 [count]);
@@ -170,8 +170,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2A,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					count = objArray1.GetUpperBound(0);
 					return ((uint)objArray1 [count]);
@@ -193,8 +193,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x2B,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 				}
 
@@ -213,8 +213,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x2B,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 				}
 
@@ -233,8 +233,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2C,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					count = objArray1.GetUpperBound(0);
 					// Takes the last reply element, as the single-value getters above do.
@@ -252,8 +252,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2C,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					count = objArray1.GetUpperBound(0);
 					return ((bool)objArray1 [count]);
@@ -275,8 +275,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x2D,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 				}
 
@@ -295,8 +295,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.CommandRequest,0x2D,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 				}
 
@@ -314,8 +314,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2E,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					count = objArray1.GetUpperBound(0);
 					return ((uint)objArray1 [count]);
@@ -332,8 +332,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2E,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					count = objArray1.GetUpperBound(0);
 					return ((uint)objArray1 [count]);
@@ -354,8 +354,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2F,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					count = objArray1.GetUpperBound(0);
 					return ((uint)objArray1 [count]);
@@ -375,8 +375,8 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x2F,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					
 					count = objArray1.GetUpperBound(0);
 					return ((uint)objArray1 [count]);
@@ -402,12 +402,12 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x30,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
+					int returnCount = 0;
+					returnCount = objArray1.Length;
 					// Only emptiness is checked. A one-element reply passes this test, and the
 					// read of element [1] then throws IndexOutOfRangeException. Elements after the
 					// second are ignored.
-					if(tempVar5 > 0)
+					if(returnCount > 0)
 				{
 						// Percent limits are unboxed as byte, so each element must be a boxed
 						// byte.
@@ -435,9 +435,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x30,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((byte)objArray1 [0]);
 				
@@ -463,9 +463,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x31,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						// Unboxing as int means a boxed uint reply element throws
 						// InvalidCastException here, even though the other volume ranges are uint.
@@ -492,9 +492,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x31,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((int)objArray1 [0]);
 				
@@ -520,9 +520,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x32,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((byte)objArray1 [0]);
 				
@@ -547,9 +547,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x32,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((byte)objArray1 [0]);
 				
@@ -574,9 +574,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x33,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -601,9 +601,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x33,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -629,9 +629,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x34,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -656,9 +656,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x34,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -683,9 +683,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x35,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -710,9 +710,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x35,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -737,9 +737,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x36,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((byte)objArray1 [0]);
 				
@@ -764,9 +764,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x36,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((byte)objArray1 [0]);
 				
@@ -791,9 +791,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x37,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -818,9 +818,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x37,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -845,9 +845,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x38,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((byte)objArray1 [0]);
 				
@@ -872,9 +872,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x38,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((byte)objArray1 [0]);
 				
@@ -899,9 +899,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x39,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -926,9 +926,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x39,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -953,9 +953,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3A,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -980,9 +980,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3A,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -1007,9 +1007,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3B,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -1034,9 +1034,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3B,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -1062,9 +1062,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3C,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -1089,9 +1089,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3C,ref pSendArguments, out objArray1 , ML600System._systemTimeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						Min = ((uint)objArray1 [0]);
 				
@@ -1117,9 +1117,9 @@ public partial class ML600System
 
 					object[] objArray1 = new object[]{};
 					_connection.SendAndReceive(_address,0x01,Quasavel.Components.TransportLayer.Protocols.HoiPacket2Constants.Hoi2Action.StatusRequest,0x3D,ref pSendArguments, out objArray1 , _timeout);
-					int tempVar5 = 0;
-					tempVar5 = objArray1.Length;
-					if(tempVar5 > 0)
+					int returnCount = 0;
+					returnCount = objArray1.Length;
+					if(returnCount > 0)
 				{
 						// Element 0 is Min and element 1 is Max. Both must be boxed uint, matching
 						// the type SetSize sends.

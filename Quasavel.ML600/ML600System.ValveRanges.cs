@@ -23,7 +23,7 @@ namespace Quasavel.ML600
                 /// </summary>
                 public partial class CValve : Quasavel.ML600.IValve.IValve, Quasavel.ML600.IHOILiteDefaultMethods.IHOILiteDefaultMethods
                 {
-                    #region ML600ROOT MODULE 1 SethnD Method Wrappers (click on the '+' to expand the section)
+                    #region ML600ROOT MODULE 1 SetStallDetectionEnable Method Wrappers (click on the '+' to expand the section)
 
 
 
@@ -137,7 +137,7 @@ namespace Quasavel.ML600
                         arrayLength = returnValues.GetUpperBound(0);
                         return ((bool)(returnValues[arrayLength]));
                     }
-                    #endregion // ML600ROOT MODULE 1 SethnD Method Wrappers
+                    #endregion // ML600ROOT MODULE 1 SetStallDetectionEnable Method Wrappers
 
                     #region ML600ROOT MODULE 1 SetValveType Method Wrappers (click on the '+' to expand the section)
 

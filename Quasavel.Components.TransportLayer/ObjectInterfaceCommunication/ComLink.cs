@@ -1792,7 +1792,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         HcResult.ComLinkNoResponseFromInstrumentRegistrationServer));
                 else if (comLinkException == null && rxPacket.ResponseCode != HcResult.Success)
                 {
-                    HcResult hopiResult = HcResult.Success;
+                    HcResult hcResult = HcResult.Success;
                     // The options are checked first because the response code alone
                     // does not tell all of the possible cases apart:
                     // 1. The server may not support the protocol version.
@@ -1804,7 +1804,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                         {
                             if (RegistrationDecoder2.IsIncompatibleVersion(option) == true)
                             {
-                                hopiResult = HcResult.ComLinkInvalidProtocolVersion;
+                                hcResult = HcResult.ComLinkInvalidProtocolVersion;
                                 break;
                             }
                         }
@@ -1812,11 +1812,11 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     // Response code 0x020F is mapped to AllocatedResources and overrides any
                     // version mismatch found in the options above.
                     if ((int)rxPacket.ResponseCode == 0x020F)
-                        hopiResult = HcResult.AllocatedResources;
+                        hcResult = HcResult.AllocatedResources;
                     else if (rxPacket.ResponseCode == HcResult.LocalNetworkFail)
-                        hopiResult = HcResult.NoLocalNetworkConnection;
+                        hcResult = HcResult.NoLocalNetworkConnection;
 
-                    comLinkException = new ComLinkException(new HoiResult(comLink.mRoot.Address, hopiResult));
+                    comLinkException = new ComLinkException(new HoiResult(comLink.mRoot.Address, hcResult));
                 }
             }
 

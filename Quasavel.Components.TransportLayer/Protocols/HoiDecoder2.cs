@@ -463,7 +463,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
         /// </summary>
         public static List<HcResultEx> GetHcResults(HoiPacket2 packet)
         {
-            List<HcResultEx> hcreg = new List<HcResultEx>();
+            List<HcResultEx> hcResults = new List<HcResultEx>();
 
             if (IsException(packet) || IsWarning(packet))
             {
@@ -489,7 +489,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
 
                     try
                     {
-                        hcreg.Add(new HcResultEx(new HarpAddress(singles[0]), System.Convert.ToByte(nums[0], 16), System.Convert.ToUInt16(nums[1], 16), (HcResult)System.Convert.ToUInt16(nums[2], 16)));
+                        hcResults.Add(new HcResultEx(new HarpAddress(singles[0]), System.Convert.ToByte(nums[0], 16), System.Convert.ToUInt16(nums[1], 16), (HcResult)System.Convert.ToUInt16(nums[2], 16)));
                     }
                     catch (Exception)
                     {
@@ -497,7 +497,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 }
             }
 
-            return hcreg;
+            return hcResults;
         }
         #region Internal properties
         /// <summary>

@@ -42,10 +42,10 @@ namespace Quasavel.Components.TransportLayer.Protocols
             IpPacket2 packet = new IpPacket2();
 
             int offset = 0;
-            ushort shvar;
+            ushort value;
 
-            offset += ProtocolBitConverter.BytesToUInt16(out shvar, data, offset);
-            packet.Size = shvar;
+            offset += ProtocolBitConverter.BytesToUInt16(out value, data, offset);
+            packet.Size = value;
 
             packet.Protocol = (TransportableProtocol)data[offset];
             ++offset;
@@ -53,12 +53,12 @@ namespace Quasavel.Components.TransportLayer.Protocols
             packet.Version = new Version(data[offset]);
             ++offset;
 
-            offset += ProtocolBitConverter.BytesToUInt16(out shvar, data, offset);
+            offset += ProtocolBitConverter.BytesToUInt16(out value, data, offset);
             // The options length is a byte count, and each option uses 2 bytes of header plus its
             // data.
-            if (shvar > 0)
+            if (value > 0)
             {
-                int tmpOptionLength = shvar;
+                int tmpOptionLength = value;
                 while (tmpOptionLength > 0)
                 {
                     IpPacket2.PacketOption option = new IpPacket2.PacketOption();
@@ -67,9 +67,9 @@ namespace Quasavel.Components.TransportLayer.Protocols
                         throw new ArgumentException("Packet option exceeds packet length.", "data");
                     // Both header bytes come from one 16-bit read: the low byte is the option code
                     // and the high byte is the data length.
-                    offset += ProtocolBitConverter.BytesToUInt16(out shvar, data, offset);
-                    option.Option = (IpPacket2Constants.Option)(shvar & 0xFF);
-                    option.Length = (byte)((shvar >> 8) & 0xFF);
+                    offset += ProtocolBitConverter.BytesToUInt16(out value, data, offset);
+                    option.Option = (IpPacket2Constants.Option)(value & 0xFF);
+                    option.Length = (byte)((value >> 8) & 0xFF);
 
                     if (data.Length - offset < option.Length)
                         throw new ArgumentException("Packet option exceeds packet length.", "data");

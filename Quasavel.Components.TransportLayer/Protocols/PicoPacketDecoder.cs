@@ -73,9 +73,9 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 }
 
                 //set all the packet decoders
-                foreach (IBaseDecoder Xdecoder in mDecodeList)
+                foreach (IBaseDecoder decoder in mDecodeList)
                 {
-                    Xdecoder.SetDecodeObject(mModuleNode);
+                    decoder.SetDecodeObject(mModuleNode);
                 }
             }
             catch (InvalidDataException invalid)
@@ -573,11 +573,11 @@ namespace Quasavel.Components.TransportLayer.Protocols
         /// <returns>The base decoder, or null if there is not one passible for that packet</returns>
         private static IBaseDecoder FromPacketToDecode(DecodePacketContainer packet)
         {
-            foreach (IBaseDecoder Xtemp in mDecodeList)
+            foreach (IBaseDecoder decoder in mDecodeList)
             {
-                if (packet.Protocol == Xtemp.DecodeType)
+                if (packet.Protocol == decoder.DecodeType)
                 {
-                    return Xtemp;
+                    return decoder;
                 }
             }
             return null;
