@@ -479,7 +479,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 s = s.Replace("0x", "");
                 s = s.Replace("0X", "");
 
-                foreach (string multiple in s.Split(';'))
+                foreach (string multiple in s.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     string[] singles = multiple.Split(':');
 
