@@ -214,7 +214,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             {
                 // The new protocol uses interface 1, Get, method 6 for IsInBoot and method 1 for
                 // the download info. The old protocol uses command ids 10 and 5.
-                SendAndReceiveEx(address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, 6,
+                SendAndReceiveEx(address, FirmwareConstants2.CpuInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, FirmwareConstants2.CpuInterface.IsInBoot.MethodId,
                     ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadQuerey);
 
                 // An answer that is not valid ends the query early. The returned info keeps a zero
@@ -231,7 +231,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 else
                     downloadInfo.mCpuVersion = string.Empty;
 
-                SendAndReceiveEx(address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, 1,
+                SendAndReceiveEx(address, FirmwareConstants2.CpuInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, FirmwareConstants2.CpuInterface.DownloadInfo.MethodId,
                     ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadQuerey);
 
                 if (FirmwareConstants2.CpuInterface.DownloadInfo.IsValidResponse(outParameters) == false)
@@ -254,7 +254,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 else
                     downloadInfo.mCpuVersion = string.Empty;
 
-                SendAndReceiveEx(address, (ushort)5, ref inParameters,
+                SendAndReceiveEx(address, FirmwareConstants.CpuInterface.DownloadInfo.MethodId, ref inParameters,
                     out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadQuerey);
 
                 if (FirmwareConstants.CpuInterface.DownloadInfo.IsValidResponse(outParameters) == false)
@@ -289,7 +289,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     object[] outParameters;
                     if (NewProtocols)
                     {
-                        SendAndReceiveEx(address, (byte)1, HoiPacket2Constants.Hoi2Action.StatusRequest, 5,
+                        SendAndReceiveEx(address, FirmwareConstants2.CpuInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.StatusRequest, FirmwareConstants2.CpuInterface.Version.MethodId,
                             ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadQuerey);
 
                         if (FirmwareConstants2.CpuInterface.Version.IsValidResponse(outParameters))
@@ -361,12 +361,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
                 if (NewProtocols)
                 {
-                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 2,
+                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, FirmwareConstants2.CpuInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, FirmwareConstants2.CpuInterface.DownloadInitiate.MethodId,
                         ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadInitiateDownloadTimeOut);
                 }
                 else
                 {
-                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (ushort)4102,
+                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, FirmwareConstants.CpuInterface.DownloadInitiate.MethodId,
                         ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadInitiateDownloadTimeOut);
                 }
 
@@ -607,12 +607,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     inParameters = new object[] { buffer };
                     if (NewProtocols)
                     {
-                        SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 3,
+                        SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, FirmwareConstants2.CpuInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, FirmwareConstants2.CpuInterface.DownloadWrite.MethodId,
                             ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadBuffer);
                     }
                     else
                     {
-                        SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (ushort)4103,
+                        SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, FirmwareConstants.CpuInterface.DownloadWrite.MethodId,
                             ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadBuffer);
                     }
 
@@ -676,13 +676,13 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                     // DownloadCompletion value as an int (Abort = 0, Commit = 1), so the enum
                     // order must not change.
                     inParameters = new object[] { downloadCompletion == DownloadCompletion.Commit };
-                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (byte)1, HoiPacket2Constants.Hoi2Action.CommandRequest, 4,
+                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, FirmwareConstants2.CpuInterface.InterfaceID, HoiPacket2Constants.Hoi2Action.CommandRequest, FirmwareConstants2.CpuInterface.DownloadComplete.MethodId,
                         ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadComplete);
                 }
                 else
                 {
                     inParameters = new object[] { (int)downloadCompletion };
-                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, (ushort)4104,
+                    SendAndReceiveEx(mDownloadMembers.mDownloadInfo.mAddress, FirmwareConstants.CpuInterface.DownloadComplete.MethodId,
                         ref inParameters, out outParameters, mDownloadMembers.mDownloadTimeOuts.DownloadComplete);
                 }
             }
@@ -2376,7 +2376,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             try
             {
-                SendAndReceiveEx(objectInformation.mAddress, (ushort)1,
+                SendAndReceiveEx(objectInformation.mAddress, FirmwareConstants.DefaultMethodsInterface.GetObjectInformation.Method,
                     ref inParameters, out outParameters, Timeout2);
             }
             catch (Exception)
@@ -2441,7 +2441,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             try
             {
-                SendAndReceiveEx(objectInformation.mAddress, (ushort)1,
+                SendAndReceiveEx(objectInformation.mAddress, FirmwareConstants.DefaultMethodsInterface.GetObjectInformation.Method,
                     ref inParameters, out outParameters, Timeout2);
             }
             catch (Exception)
@@ -2503,7 +2503,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             // The old helpers do not catch. A failed query fails the whole enumeration, unlike the
             // new helpers, which return null.
-            SendAndReceiveEx(address, (ushort)2,
+            SendAndReceiveEx(address, FirmwareConstants.DefaultMethodsInterface.GetMethodInformation.Method,
                 ref inParameters, out outParameters, Timeout2);
 
             if (FirmwareConstants.DefaultMethodsInterface.GetMethodInformation.IsValidResponse(outParameters)
@@ -2555,7 +2555,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
             // This goes through the public obsolete overload and not SendAndReceiveEx, so it
             // follows NewProtocols.
-            SendAndReceive(address, (ushort)3,
+            SendAndReceive(address, FirmwareConstants.DefaultMethodsInterface.GetParameterInformation.Method,
                 ref inParameters, out outParameters, Timeout2);
 
             if (FirmwareConstants.DefaultMethodsInterface.GetParameterInformation.IsValidResponse(outParameters)
@@ -2574,7 +2574,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
             object[] inParameters = new object[] { objectIndex };
             object[] outParameters;
 
-            SendAndReceiveEx(address, (ushort)4,
+            SendAndReceiveEx(address, FirmwareConstants.DefaultMethodsInterface.GetSubobjectInformation.Method,
                 ref inParameters, out outParameters, Timeout2);
 
             if (FirmwareConstants.DefaultMethodsInterface.GetSubobjectInformation.IsValidResponse(outParameters)
