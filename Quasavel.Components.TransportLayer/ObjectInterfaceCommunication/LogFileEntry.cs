@@ -43,7 +43,6 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 
         internal byte[] Serialize()
         {
-            byte[] array;
             // The fixed part is 34 bytes: a 2-byte size, 1 version, 16 guid, 8 ticks, 1 type, 4
             // thread id and a 2-byte data length. With 10 data bytes the record is 44 bytes and
             // the size field holds 42.
@@ -59,8 +58,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 Array.Copy(converted, 0, data, offset, converted.Length);
                 offset += converted.Length;
                 // Version
-                array = new byte[] { (byte)mVersion };
-                converted = (byte[])array;
+                converted = new byte[] { (byte)mVersion };
                 Array.Copy(converted, 0, data, offset, converted.Length);
                 offset += converted.Length;
                 // Guid
@@ -72,8 +70,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
                 Array.Copy(converted, 0, data, offset, converted.Length);
                 offset += converted.Length;
                 // Type
-                array = new byte[] { (byte)mType };
-                converted = (byte[])array;
+                converted = new byte[] { (byte)mType };
                 Array.Copy(converted, 0, data, offset, converted.Length);
                 offset += converted.Length;
                 // ThreadID

@@ -162,7 +162,7 @@ namespace Quasavel.Components.TransportLayer.Protocols
         public IEnumerator GetEnumerator()
         {
             Reset();
-            return (IEnumerator)this;
+            return this;
         }
         /// <summary>
         /// Resets once the end is passed, so the next foreach starts again from the first entry.

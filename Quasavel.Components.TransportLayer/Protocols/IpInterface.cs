@@ -110,8 +110,6 @@ namespace Quasavel.Components.TransportLayer.Protocols
             return;
          }
          byte[] actualData = new byte[data.Length - headerLength];
-         // A headerLength larger than data.Length is dropped above, so the array size is never
-         // negative.
          Array.Copy(data, headerLength, actualData, 0, actualData.Length);
          try
          {
