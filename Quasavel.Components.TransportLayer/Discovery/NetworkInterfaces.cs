@@ -105,29 +105,29 @@ namespace Quasavel.Components.TransportLayer.Discovery
             // The interface key is assumed to exist; a null key throws and the address is skipped
             // by the caller.
             RegistryKey keyParametersInterfaces =
-                Registry.LocalMachine.OpenSubKey(Strings.mGetNetMaskStr1);
+                Registry.LocalMachine.OpenSubKey(Strings.mInterfacesKey);
 
             string[] interfaceSubKeys = keyParametersInterfaces.GetSubKeyNames();
 
             foreach (String subKey in interfaceSubKeys)
             {
                 RegistryKey keyTemp = keyParametersInterfaces.OpenSubKey(subKey);
-                object tempObj = keyTemp.GetValue(Strings.mGetNetMaskStr2/*EnableDHCP*/);
+                object tempObj = keyTemp.GetValue(Strings.mEnableDhcpValue);
                 if (tempObj != null)
                 {
                     string netMask = string.Empty;
 
                     object subKeyIp = null;
                     object subKeyNm = null;
-                    string ip = Strings.mGetNetMaskStr3; /*IPAddress*/
-                    string nm = Strings.mGetNetMaskStr4; /*SubnetMask*/
+                    string ip = Strings.mIpAddressValue;
+                    string nm = Strings.mSubnetMaskValue;
 
                     // A non-zero EnableDHCP means the address and mask are taken from the DHCP
                     // values, not the static ones.
                     if (0 != (int)tempObj)
                     {
-                        ip = Strings.mGetNetMaskStr5; /*DhcpIPAddress*/
-                        nm = Strings.mGetNetMaskStr6; /*DhcpSubnetMask*/
+                        ip = Strings.mDhcpIpAddressValue;
+                        nm = Strings.mDhcpSubnetMaskValue;
                     }
 
                     subKeyIp = keyTemp.GetValue(ip);

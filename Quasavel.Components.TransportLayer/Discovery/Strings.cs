@@ -9,17 +9,17 @@ namespace Quasavel.Components.TransportLayer.Discovery
         internal const string mNoLocalIpAddresses = @"Unable to get local host IP addresses.";
 
         /// <summary>Querry the registry for network interface information.</summary>
-        internal const string mGetNetMaskStr1 = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters\Interfaces";
+        internal const string mInterfacesKey = @"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters\Interfaces";
         /// <summary>GetNetMask registry value.</summary>
-        internal const string mGetNetMaskStr2 = @"EnableDHCP";
+        internal const string mEnableDhcpValue = @"EnableDHCP";
         /// <summary>GetNetMask registry value.</summary>
-        internal const string mGetNetMaskStr3 = @"IPAddress";
+        internal const string mIpAddressValue = @"IPAddress";
         /// <summary>GetNetMask registry value.</summary>
-        internal const string mGetNetMaskStr4 = @"SubnetMask";
+        internal const string mSubnetMaskValue = @"SubnetMask";
         /// <summary>GetNetMask registry value.</summary>
-        internal const string mGetNetMaskStr5 = @"DhcpIPAddress";
+        internal const string mDhcpIpAddressValue = @"DhcpIPAddress";
         /// <summary>GetNetMask registry value.</summary>
-        internal const string mGetNetMaskStr6 = @"DhcpSubnetMask";
+        internal const string mDhcpSubnetMaskValue = @"DhcpSubnetMask";
 
         /// <summary>Format String for discovery query.</summary>
         internal const string mDiscoveryQuery = @"<?xml version=""1.0"" encoding=""utf-8""?><cmd cmd=""discover"" type=""req""><version major=""0"" minor=""0""></version><client address=""{0}"" port=""{1}""></client></cmd>";

@@ -305,7 +305,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
 		/// </summary>
 		private void OnTcpConnectionEvent(object sender, TcpConnectionEventArgs e)
 		{
-            ComLinkLoggerClient.SendLogFileEntry(LogFileEntryType.Message, String.Format(Strings.IpInterfaceStr1, e.EventType), mGuid);
+            ComLinkLoggerClient.SendLogFileEntry(LogFileEntryType.Message, String.Format(Strings.TcpConnectionEventMessage, e.EventType), mGuid);
 			try
 			{
 				if(delegateTcpConnectionEvent != null)

@@ -67,7 +67,7 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         internal const string DownloadMsg22 = "Failed during {0}";
 
         internal const string KeepAliveMsg1 = "No response from server after {0} seconds.";
-        internal const string IpInterfaceStr1 = "Event from TcpConnection: {0}";
+        internal const string TcpConnectionEventMessage = "Event from TcpConnection: {0}";
 
         internal const string SpaceChar = " ";
     }
