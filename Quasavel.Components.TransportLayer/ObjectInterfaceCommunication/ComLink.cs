@@ -965,8 +965,12 @@ namespace Quasavel.Components.TransportLayer.ObjectInterfaceCommunication
         /// </summary>
         public void Dispose()
         {
-            // Only the IP interface is closed. No deregistration is sent and the helper threads
-            // are not stopped, so Close should be called first on a registered link.
+            // No deregistration is sent, so Close should be called first on a registered link. The
+            // helper threads are stopped, and a link still open gives up its log thread.
+            KillKeepAliveThread();
+            KillFirmwareEventThread();
+            if (mIpInterface.Connected)
+                ComLinkLoggerClient.KillLogThread(mGuid);
             mIpInterface.Close();
         }
 

@@ -374,16 +374,16 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 // remove "0x" from the string.
                 data = data.Replace("0x", "");
                 data = data.Replace("0X", "");
-                // Each ';' separated entry is parsed alone. An entry whose fields fail to convert
-                // is skipped, but an entry with no ':' throws outside the try.
+                // Each ';' separated entry is parsed alone. An entry whose fields fail to convert,
+                // or that has no ':', is skipped.
                 string[] entries = data.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string entry in entries)
                 {
                     string[] pair = entry.Split(':');
 
-                    string[] info = pair[1].Split(',');
                     try
                     {
+                        string[] info = pair[1].Split(',');
                         results.Add(new HcResultEx(new HarpAddress(pair[0]), 0, System.Convert.ToUInt16(info[0], 16), (HcResult)System.Convert.ToUInt16(info[1], 16)));
                     }
                     catch (Exception)

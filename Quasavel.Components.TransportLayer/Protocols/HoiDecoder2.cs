@@ -483,12 +483,9 @@ namespace Quasavel.Components.TransportLayer.Protocols
                 {
                     string[] singles = multiple.Split(':');
 
-                    // An entry without ':' makes singles[1] throw outside the try block, which
-                    // aborts the whole parse.
-                    string[] nums = singles[1].Split(',');
-
                     try
                     {
+                        string[] nums = singles[1].Split(',');
                         hcResults.Add(new HcResultEx(new HarpAddress(singles[0]), System.Convert.ToByte(nums[0], 16), System.Convert.ToUInt16(nums[1], 16), (HcResult)System.Convert.ToUInt16(nums[2], 16)));
                     }
                     catch (Exception)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Quasavel.Components.TransportLayer.ObjectInterfaceCommunication;
 using Quasavel.MicroLab;
@@ -101,6 +103,18 @@ namespace ML600.Tests
             MethodInformation velocity = mComLink.GetMethodInformation(found[0].mAddress, 1, true);
             Assert.Equal("IsInitialized", velocity.mName);
             Assert.Equal("00:11:22:33:44:55", mComLink.GetMacAddress());
+        }
+
+        [Fact]
+        public void J18_Dispose_StopsTheHelperThreads()
+        {
+            ComLink link = new ComLink();
+            link.Connect(Guid.NewGuid().ToString(), "127.0.0.1", 2000);
+            Func<string, Thread> thread = name => (Thread)typeof(ComLink).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(link);
+            Thread events = thread("mFirmwareEventThread"), keepAlive = thread("mKeepAliveThread");
+            link.Dispose();
+            Assert.True(events.Join(5000), "the firmware event thread still runs");
+            Assert.True(keepAlive.Join(5000), "the keep-alive thread still runs");
         }
     }
 }

@@ -68,6 +68,13 @@ namespace ML600.Tests
             Assert.Equal("Com Link Timeout", errors[1].ErrorMessage);
             Assert.Equal((HcResult)0x0F02, errors[0].HcResult.Result);
             Assert.Throws<Exception>(() => chain.GetErrors("Source:0x0001:0x01"));
+
+            // An entry with no ':' is skipped and the rest are still read, in both generations.
+            string text = "no colon;0x0002.0x0010.0x0100:0x01,0x0006,0x0F02;";
+            HoiResult second = new HoiResult(new HoiPacket2(1, HoiPacket2Constants.Hoi2Action.CommandException, 1, new object[] { (HcResult)0x0F02, text }, null));
+            Assert.Equal((HcResult)0x0F02, second.Result);
+            HoiResult first = new HoiResult(new HoiPacket(0x8000, new object[] { (HcResult)0x0F02, "no colon;0x0002.0x0010.0x0100:0x0006,0x0F02" }));
+            Assert.Equal((HcResult)0x0F02, first.Result);
         }
     
         class Waiter : Synchronizer<string> { }
